@@ -1,0 +1,826 @@
+using CarStat_2.DataObjects;
+using CarStat_2.Misc;
+using CarStat_2.Windows;
+using CarStat_2.Setup_Manager;
+using SelectorCarStat2;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace CarStat_2 {
+    public partial class CarStat2 : Form {
+        #region Data over the entire file
+        internal CarStat2 master { get; private set; }
+        internal Graphs graphs { get; private set; }
+        internal SetupCreator setupCreator { get; private set; }
+
+        private CarData data = new CarData();
+        private List<CarStat2> instances = new List<CarStat2>();
+        private FormSizeData FormSize = new FormSizeData();
+        #endregion
+
+        #region Main Methods
+
+        #region Constructors
+        /// <summary>
+        /// Master-constructor
+        /// </summary>
+        public CarStat2(VersionNumber versionNumber) {
+            master = null;
+            this.versionNumber = versionNumber;
+            InitializeComponent();
+            Init();
+            graphs = new Graphs(this);
+            labels = new SetLabels(this);
+            setupCreator = new SetupCreator(this);
+            this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor;
+            if (!File.Exists("quickbms.exe")) {
+                MessageBox.Show("CarStat needs the quickbms.exe file. This should be included in the zipfile.", "quickbms not found", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                Environment.Exit(0);
+            }
+            fileExtractionThread = new Thread(extractFiles);
+            fileExtractionThread.Name = "Resource-Extraction";
+            fileExtractionThread.Start();
+            DataReader.readFileCleanup();
+            readDefaults();
+            dropChangeTires.DropDownStyle = ComboBoxStyle.DropDownList;
+            makevisible(false, false);
+            grpPitResult.Visible = false;
+        }
+
+        private static void readDefaults() {
+            defaultHDV = DataReader.ListToMultiLevelDict(MiscFunctions.FileToList(new MemoryStream(Properties.Resources.skipbarber)));
+            defaultTGM = DataReader.ListToMultiLevelDict(MiscFunctions.FileToListTGM(new MemoryStream(Properties.Resources.BFGoodrich_g_ForceSport_195_55_R15x7)));
+        }
+        
+        private static void extractFiles() {
+            if (!File.Exists("rfactor2.bms")) {
+                File.WriteAllBytes("rfactor2.bms", Properties.Resources.rfactor2);
+            }
+            MiscFunctions.preparePictureConversion();
+        }
+
+        private static void deleteExtractedFiles() {
+            if (File.Exists("rfactor2.bms")) {
+                File.Delete("rfactor2.bms");
+            }
+            MiscFunctions.deletePicutreConversionKit();
+        }
+
+        private void Init() {
+            this.Resize += new EventHandler(Form_Resize);
+            this.FormBorderStyle = FormBorderStyle.Sizable;
+            this.FormClosed += new FormClosedEventHandler(CarStat_FormClosed);
+            FormSize.UpgradeStartPos = this.grpUpgrades.Location;
+            FormSize.ExpandSize = 180;
+            FormSize.WindowWidth = this.Width;
+            FormSize.WindowHeight = this.Height;
+            FormSize.WindowHeightDefault = this.Height;
+            FormSize.WindowWidthDefault = this.Width;
+        }
+
+        private static bool IsUpgradeType(TreeNode node) {
+            if(node.Tag.ToString().Contains("UpgradeType")) {
+                return true;
+            } else {
+                return false;
+            }
+        }
+
+        private void CarStat_FormClosed(Object sender, FormClosedEventArgs e) {
+            if (caricon.Image != null) {
+                caricon.Image.Dispose();
+            }
+            data.Reset();
+            if(master == null) {
+                while(instances.Count > 0) {
+                    instances[0].Close();
+                }
+                DataReader.readFileCleanup();
+                deleteExtractedFiles();
+                Environment.Exit(0);
+            }
+            else {
+                master.removeMeFromInstanceList(this);
+                this.Dispose();
+            }
+        }
+
+        private void removeMeFromInstanceList(CarStat2 instance) {
+            instances.Remove(instance);
+        }
+
+        private void Form_Resize(Object sender, EventArgs e) {
+            int xchange = this.Width - FormSize.WindowWidth;
+            int ychange = 0;
+            if (checkShowUpgrades.Checked && ((this.Height - FormSize.WindowHeight) >= FormSize.ExpandSize)) {
+                ychange = this.Height - (FormSize.ExpandSize) - FormSize.WindowHeight;
+            } else {
+                ychange = this.Height - FormSize.WindowHeight;
+            }
+            this.tabs.Width += xchange;
+
+            this.tabTires.Width += xchange;
+            this.zedEngine.Width += xchange;
+            this.zedWear.Width += xchange;
+            this.zedTire.Width += xchange;
+            this.zedTireTemps.Width += xchange;
+            this.zedTire2.Width += xchange;
+            this.zedThermal1.Width += xchange;
+            this.zedThermal2.Width += xchange;
+            FormSize.WindowWidth = this.Width;
+
+            this.tabs.Height += ychange;
+
+            this.tabTires.Height += ychange;
+            this.zedEngine.Height += ychange;
+            this.zedTire.Height += ychange;
+            this.zedTire2.Height += ychange;
+            this.zedTireTemps.Height += ychange;
+            this.zedThermal1.Height += ychange;
+            this.zedThermal2.Height += ychange;
+            this.zedWear.Height += ychange;
+            FormSize.WindowHeight = this.Height;
+            this.grpUpgrades.Location = new Point(FormSize.UpgradeStartPos.X, FormSize.UpgradeStartPos.Y + ychange);
+            FormSize.UpgradeStartPos = this.grpUpgrades.Location;
+        }
+
+        /// <summary>
+        /// Constructor for instances after the master
+        /// </summary>
+        public CarStat2(CarData data, Point windowlocation, CarStat2 master) {
+            // Secondary windows keep a reference to the master so that closing them removes them
+            // from the master's instance list instead of shutting down the application.
+            this.master = master;
+            // The CarData passed in is used as given; this window builds no data of its own and
+            // reads nothing from disk.
+            this.data = data;
+            this.Location = windowlocation;
+            this.versionNumber = master.versionNumber;
+            InitializeComponent();
+            Init();
+            dropChangeTires.DropDownStyle = ComboBoxStyle.DropDownList;
+            graphs = new Graphs(this);
+            labels = new SetLabels(this);
+            setupCreator = new SetupCreator(this);
+            makevisible(true, false);
+            chkEngineMixture.Checked = false;
+            chkEngineMixture.Enabled = false;
+            cbFuelMixture.Enabled = false;
+            treeUpgrades.Nodes.Clear();
+            if (this.data.UpgradeFile != null) {
+                readUpgrades();
+                foreach (TreeNode node in treeUpgrades.Nodes) {
+                    readCheckedUpgrades(node);
+                }
+            }
+            if (treeUpgrades.Nodes.Count == 0) {
+                checkShowUpgrades.Checked = false;
+                checkShowUpgrades.Visible = false;
+            }
+            fillView(true);
+            this.Show();
+            this.Location = windowlocation;
+
+            //instantiate as ready-only
+            CheckCompounds1.Enabled = false;
+            CheckCompounds2.Enabled = false;
+            CheckCompounds3.Enabled = false;
+            CheckCompounds4.Enabled = false;
+            CheckCompounds5.Enabled = false;
+            CheckCompounds6.Enabled = false;
+            CheckEngineFriction.Enabled = false;
+            groupBox5.Visible = false;
+            btnSimulatePitstop.Visible = false;
+            chkPitStopManualOverwrite.Visible = false;
+            grpPitResult.Visible = false;
+            menuStrip2.Enabled = false;
+            foreach (Control item in this.Controls) {
+                if (!item.Equals(checkShowUpgrades)) {
+                    item.Click += CarStat_Click;
+                    if (item.GetType() == typeof(CheckBox)) {
+                        item.Enabled = false;
+                    }
+                }
+            }
+            tabEngineData.Click += CarStat_Click;
+            tabTires.Click += CarStat_Click;
+            tabControlPitstop.Click += CarStat_Click;
+            tabControlGeneral.Click += CarStat_Click;
+            tabSetupControl.Click += CarStat_Click;
+            checkShowUpgrades.Enabled = true;
+            btnRescale_Click(null, null);
+        }
+
+        /// <summary>
+        /// Constructor for multi-car mode, used after master is made
+        /// </summary>
+        public CarStat2(string vehlocation, string MASlocation, CarStat2 master) {
+            // This constructor only stores the file locations. InitializeComponent and loading
+            // happen later in childInitCarDataCreation, which runs on a worker thread. The
+            // finished data is then passed to the data constructor, which builds the visible
+            // window on the UI thread.
+            this.Hide();
+            this.master = master;
+            this.versionNumber = master.versionNumber;
+            data.VEHlocation = vehlocation;
+            data.MASlocation = MASlocation;
+        }
+
+        private void childInitCarDataCreation() {
+            // Parsing of mod values runs on this worker thread, so the thread needs the same
+            // "en-US" culture. Without it, decimal separators would follow the user's locale.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            InitializeComponent();
+            Init();
+            dropChangeTires.DropDownStyle = ComboBoxStyle.DropDownList;
+            graphs = new Graphs(this);
+            labels = new SetLabels(this);
+            setupCreator = new SetupCreator(this);
+            makevisible(false, false);
+            // The icon is thrown away right after loading. Only the CarData of this hidden
+            // instance is reused, by a new window built on the UI thread.
+            loadFiles(true);
+            if (caricon.Image != null) {
+                caricon.Image.Dispose();
+            }
+        }
+        #endregion
+
+        #region Loading and Writing Files
+        private void loadFiles(bool newfile) {
+            // The tyre and engine readers need rfactor2.bms and the picture conversion kit, which
+            // the extraction thread writes. Joining here makes sure those files exist before any
+            // reading starts.
+            if(fileExtractionThread != null) {
+                fileExtractionThread.Join();
+            }
+            // While init is true, the compound list handlers skip redrawing. This stops each
+            // programmatic selection change from triggering a full refresh during loading.
+            init = true;
+            try {
+                Application.DoEvents();
+                DataReader dataReader = new DataReader(data, getOnlyNonEncrypted);
+                dataReader.loadFiles(newfile);
+                treeUpgrades.Nodes.Clear();
+                if (data.UpgradeFile != null) {
+                    readUpgrades();
+                    foreach (TreeNode node in treeUpgrades.Nodes) {
+                        readCheckedUpgrades(node);
+                    }
+                }
+                // The tyre file is read in parallel with the engine and gear data. The Join must
+                // come before fillView, because the graphs read the tyre compounds.
+                Thread readTires = new Thread(dataReader.readTireFile);
+                readTires.Name = "TireDataReader";
+                readTires.Start();
+                dataReader.readEngineFile();
+                dataReader.readGearRatios();
+                readTires.Join();
+                // Only the master clears the read files. Child instances load in parallel and must
+                // not delete files that another instance may still be reading.
+                if(master == null) {
+                    CarStat_2.DataObjects.DataReader.readFileCleanup();
+                }
+                makevisible(true, false);
+                if (treeUpgrades.Nodes.Count == 0) {
+                    checkShowUpgrades.Checked = false;
+                    checkShowUpgrades.Visible = false;
+                }
+                fillView(newfile);
+            } catch (FileNotFoundException) {
+                MessageBox.Show("Sorry, this car has encrypted data, can't read it.\n\nUncheck the 'Only open non-encrypted files'-option in the Settings-menu...", "Encrypted file", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                makevisible(false, false);
+            }
+            catch (Exception ex) {
+                MessageBox.Show("Error while loading files:\n" + ex.Message + "\n" + ex.StackTrace, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                makevisible(false, false);
+            }
+            init = false;
+        }
+
+        private void fillView(bool newfile) {
+            // Tyrelocation is null until a load succeeds, so this value also guards redrawView
+            // against drawing an empty form.
+            if (data.Tyrelocation == null) { return; } //stops filling the form when the file isn't loaded properly, which causes excessive errors
+            if (newfile) {
+                this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor + " - " + Path.GetFileName(data.VEHlocation);
+                compounds();
+                grpPitResult.Visible = false;
+                chkPitStopManualOverwrite.Checked = false;
+            }
+            try {
+                //refresh graphs
+                graphs.EngineGraph(init);
+                graphs.TireWearGraphs();
+                graphs.TireTempGraph();
+                graphs.TireThermalDegGraph1();
+                graphs.TireThermalDegGraph2();
+                graphs.WearheatGraph();
+                graphs.BrakeTempsGraph(true);
+                graphs.BrakeTempsGraph(false);
+                //refresh all labels
+                labels.setTeamLabels();
+                labels.setEngineComboBoxes();
+                labels.setEngineLabels();
+                labels.setCarLabels();
+                labels.setBrakesLabels();
+                labels.setPitstopLabels();
+                labels.setTireLabels();
+                pitstopSimOptions(chkPitStopManualOverwrite.Checked);
+                tabSetupControl.Visible = true;
+                setupCreator.build();
+                caricon.Image = data.GetIcon();
+                lblTurbo.Visible = radbAspTurbo.Checked;
+            } catch (Exception ex) {
+                // When rendering fails for the first time, the user can choose to fill missing
+                // properties with the embedded defaults, and then rendering is tried again once.
+                // The corrected flag stops this retry from repeating, so a second failure only
+                // shows the error.
+                if (!data.corrected) {
+                    if (MessageBox.Show("RFactor 2 will accept mods to have certain propertys missing, and will just load default values.\nThis is not a good practice by modders.\nCarStat can load a set of filler data that will fill in the missing propertys, but the values could be wrong (as default values of rf2 are unknown)\n\nDo you want to continue and load the filler data?\nAlso this may not solve the error, at which point this is a missinterpretation of data by CarStat!", "Data missing from the mod. Load Filler Data?", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK) {
+                        DataReader.addDefaultValues(data.HDVehicleData.Values, defaultHDV);
+                        foreach (KeyValuePair<String, TireCompoundData> item in data.TireCompounds) {
+                            DataReader.addDefaultValues(item.Value.TGMValues1, defaultTGM);
+                            DataReader.addDefaultValues(item.Value.TGMValues2, defaultTGM);
+                        }
+                        data.corrected = true;
+                        // This retry does not reset the window title or the compound lists,
+                        // because newfile is false.
+                        fillView(false);
+                    } else {
+                        if (caricon.Image != null) {
+                            caricon.Image.Dispose();
+                            caricon.Image = null;
+                        }
+                        data.Reset();
+                        this.Text = "CarStat 2.3";
+                        makevisible(false, false);
+                    }
+                } else {
+                    MessageBox.Show("Error while rendering data.\n" + ex.Message + "\n\n" + ex.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
+            }
+        }
+
+        internal void redrawView() {
+            // Nothing is redrawn until a car is loaded. When it is, every secondary window is
+            // refreshed recursively as well.
+            if (data.Tyrelocation == null) {
+                return;
+            }
+            fillView(false);
+            foreach (CarStat2 item in instances) {
+                item.redrawView();
+            }
+        }
+
+        private void readUpgrades() {
+            // This is a single pass with a manual index. Each "UpgradeType" line starts a group,
+            // and the inner loop takes in the following level lines up to the next UpgradeType.
+            // The i-- undoes the last step so the outer loop's i++ lands back on that next
+            // UpgradeType line.
+            for (int i = 0; i < data.UpgradeFile.Count; i++) {
+                String item = data.UpgradeFile[i];
+                if (item.Contains("UpgradeType")) {
+                    HiddenCheckBoxTreeNode treeNode = new HiddenCheckBoxTreeNode(item.Substring(item.LastIndexOf("=") + 1).Replace("\"", ""));
+                    treeNode.Tag = item.Trim();
+                    i++;
+                    while (i < data.UpgradeFile.Count && !data.UpgradeFile[i].Contains("UpgradeType")) {
+                        item = data.UpgradeFile[i];
+                        // All three spellings of the level key are accepted.
+                        if (item.Contains("UpgradeLevel=") || item.Contains("Upgradelevel=") || item.Contains("upgradelevel=")) {
+                            TreeNode node = new TreeNode(item.Substring(item.LastIndexOf("=") + 1).Replace("\"", ""));
+                            node.Tag = item.Trim();
+                            treeNode.Nodes.Add(node);
+                        }
+                        i++;
+                    }
+                    i--;
+                    // Types without any level are dropped. In every kept group the first level is
+                    // checked, so it acts as the default selection.
+                    if (treeNode.Nodes.Count != 0) {
+                        treeNode.Nodes[0].Checked = true;
+                        treeUpgrades.Nodes.Add(treeNode);
+                    }
+                }
+            }
+            treeUpgrades.ExpandAll();
+            if (treeUpgrades.Nodes.Count > 0) {
+                treeUpgrades.Nodes[0].EnsureVisible();
+            }
+        }
+        #endregion
+
+        #region Other Methods
+        private void makevisible(bool visible, bool onlyTires) {
+            // Calling this handler with null arguments applies the current upgrade panel state
+            // before visibility changes.
+            this.checkShowUpgrades_CheckedChanged(null, null);
+            grpCompound1.Visible = visible;
+            grpCompound2.Visible = visible;
+            grpCompound3.Visible = visible;
+            grpCompound4.Visible = visible;
+            grpThermal1.Visible = visible;
+            grpThermal2.Visible = visible;
+            zedTire.Visible = visible;
+            zedTire2.Visible = visible;
+            zedTireTemps.Visible = visible;
+            zedThermal1.Visible = visible;
+            zedThermal2.Visible = visible;
+            zedWear.Visible = visible;
+            caricon.Visible = visible;
+            this.pictureBox1.Visible = visible;
+            this.pictureBox2.Visible = visible;
+            this.pictureBox3.Visible = visible;
+            this.pictureBox4.Visible = visible;
+            // When only a tyre file is opened, onlyTires leaves the engine, brake, pit and setup
+            // controls hidden. Hiding everything (visible false) always applies to the whole list.
+            if (!onlyTires || !visible) {
+                chkEngineMixture.Visible = visible;
+                cbFuelMixture.Visible = visible;
+                chkBoostMapping.Visible = visible;
+                cbBoostMapping.Visible = visible;
+                radbAspNaturally.Visible = visible;
+                radbAspTurbo.Visible = visible;
+                tabSetupControl.Visible = visible;
+                checkShowUpgrades.Visible = visible;
+                // Clearing the icon happens only in this branch, so opening a tyre file on its own
+                // keeps the previous icon reference.
+                caricon.Image = null;
+                grpTeam.Visible = visible;
+                tabControlGeneral.Visible = visible;
+                grpFrontBrakes.Visible = visible;
+                grpRearBrakes.Visible = visible;
+                tabEngineData.Visible = visible;
+                tabControlPitstop.Visible = visible;
+                this.grpRefueling.Visible = visible;
+                this.grpTireChange.Visible = visible;
+                this.grpDamage.Visible = visible;
+                this.grpPitcrew.Visible = visible;
+                this.grpAdjustments.Visible = visible;
+                zedEngine.Visible = visible;
+                zedBrakeFront.Visible = visible;
+                zedBrakeRear.Visible = visible;
+                lblConcurrent.Visible = visible;
+                lblConcurrent2.Visible = visible;
+                label66.Visible = visible;
+                lblBrakeBias.Visible = visible;
+                btnRescale.Visible = visible;
+                // The turbo label always starts hidden here. fillView shows it again when the
+                // turbo radio button is checked.
+                lblTurbo.Visible = false;
+            }
+        }
+
+        private void pitstopSimOptions(bool overwrite) {
+            // If the "pitmenu" section is missing, pitEntry stays null and getProperty is called
+            // with null.
+            Dictionary<string, string[]> pitEntry = null;
+            data.HDVehicleData.Values.TryGetValue("pitmenu", out pitEntry);
+            // Fuel can be entered only when the pit menu allows refuelling (Fuel = 1) or when
+            // manual overwrite is on. int.Parse throws if the value is not a number.
+            txtAmountFuel.ReadOnly = !overwrite && (int.Parse(MiscFunctions.getProperty(pitEntry, "Fuel", 0).Trim()) != 1);
+            ComboBox.ObjectCollection items = this.dropChangeTires.Items;
+            items.Clear();
+            // These conditions are checked in order, so AllTires wins over the pair and individual
+            // options. With no option set and no overwrite, only "0" tyres can be chosen.
+            if (MiscFunctions.getProperty(pitEntry, "AllTires", 0) == "1") {
+                items.AddRange(new object[] {
+                "0",
+                "4"});
+            } else if (MiscFunctions.getProperty(pitEntry, "FrontRearTires", 0) == "1" ||
+                        MiscFunctions.getProperty(pitEntry, "LeftRightTires", 0) == "1") {
+                items.AddRange(new object[] {
+                "0",
+                "2",
+                "4"});
+            } else if (MiscFunctions.getProperty(pitEntry, "IndividualTires", 0) == "1") {
+                items.AddRange(new object[] {
+                "0",
+                "1",
+                "2",
+                "3",
+                "4"});
+            } else if (overwrite) {
+                items.AddRange(new object[] {
+                "0",
+                "2",
+                "4"});
+            } else {
+                items.AddRange(new object[] {
+                "0"});
+            }
+            // Damage is a level: 1 or more allows aero repair, and 2 or more also allows
+            // suspension repair.
+            chkAeroDamage.Enabled = overwrite || (int.Parse(MiscFunctions.getProperty(pitEntry, "Damage", 0).Trim()) >= 1);
+            chkSuspDamage.Enabled = overwrite || (int.Parse(MiscFunctions.getProperty(pitEntry, "Damage", 0).Trim()) >= 2);
+            chkFrontWing.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "FrontWing", 0).Trim().Equals("1");
+            chkRearWing.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "RearWing", 0).Equals("1");
+            chkRadiatorTap.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "Radiator", 0).Equals("1");
+            chkWedge.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "Wedge", 0).Equals("1");
+            chkTrackbar.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "TrackBar", 0).Equals("1");
+            chkDriverswap.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "Driver", 0).Equals("1");
+            chkTirePressure.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "PressureOnTheFly", 0).Equals("1");
+            // SpringRubber reads index 3 of its entry, while every other key reads index 0.
+            chkSpringRubber.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "SpringRubber", 3).Equals("1");
+        }
+        #endregion
+
+        #region Misc
+        /// <summary>
+        /// All six compound lists are rebuilt from the same dictionary, so they share one index
+        /// order. The sync code in the selection handlers depends on this when it copies indexes
+        /// between windows.
+        /// </summary>
+        private void compounds() {
+            this.CheckCompounds1.Items.Clear();
+            this.CheckCompounds2.Items.Clear();
+            this.CheckCompounds3.Items.Clear();
+            this.CheckCompounds4.Items.Clear();
+            this.CheckCompounds5.Items.Clear();
+            this.CheckCompounds6.Items.Clear();
+            Dictionary<String, TireCompoundData>.Enumerator items = data.TireCompounds.GetEnumerator();
+            while (items.MoveNext()) {
+                KeyValuePair<String, TireCompoundData> item = items.Current;
+                String name = item.Key;
+                CheckCompounds1.Items.Add(name);
+                // Every compound starts checked in list 1. Lists 2 to 5 start with only the first
+                // compound checked, and list 6 starts with none checked.
+                CheckCompounds1.SetItemChecked(CheckCompounds1.Items.Count - 1, true);
+                CheckCompounds2.Items.Add(name);
+                CheckCompounds3.Items.Add(name);
+                CheckCompounds4.Items.Add(name);
+                CheckCompounds5.Items.Add(name);
+                CheckCompounds6.Items.Add(name);
+            }
+            // The handlers are detached while the selection is set, so resetting the selection
+            // does not redraw and sync to every instance partway through the rebuild. An empty
+            // compound dictionary makes SelectedIndex = 0 throw.
+            this.CheckCompounds1.SelectedIndexChanged -= CheckCompounds1_SelectedIndexChanged;
+            this.CheckCompounds2.SelectedIndexChanged -= CheckCompounds2_SelectedIndexChanged;
+            this.CheckCompounds3.SelectedIndexChanged -= CheckCompounds3_SelectedIndexChanged;
+            this.CheckCompounds4.SelectedIndexChanged -= CheckCompounds4_SelectedIndexChanged;
+            this.CheckCompounds5.SelectedIndexChanged -= checkCompounds5_SelectedIndexChanged;
+            this.CheckCompounds6.SelectedIndexChanged -= CheckCompounds6_SelectedIndexChanged;
+            CheckCompounds1.SelectedIndex = 0;
+            CheckCompounds2.SelectedIndex = 0;
+            CheckCompounds2.SetItemChecked(0, true);
+            CheckCompounds3.SelectedIndex = 0;
+            CheckCompounds3.SetItemChecked(0, true);
+            CheckCompounds4.SelectedIndex = 0;
+            CheckCompounds4.SetItemChecked(0, true);
+            CheckCompounds5.SelectedIndex = 0;
+            CheckCompounds5.SetItemChecked(0, true);
+            CheckCompounds6.SelectedIndex = 0;
+            this.CheckCompounds1.SelectedIndexChanged += CheckCompounds1_SelectedIndexChanged;
+            this.CheckCompounds2.SelectedIndexChanged += CheckCompounds2_SelectedIndexChanged;
+            this.CheckCompounds3.SelectedIndexChanged += CheckCompounds3_SelectedIndexChanged;
+            this.CheckCompounds4.SelectedIndexChanged += CheckCompounds4_SelectedIndexChanged;
+            this.CheckCompounds5.SelectedIndexChanged += checkCompounds5_SelectedIndexChanged;
+            this.CheckCompounds6.SelectedIndexChanged += CheckCompounds6_SelectedIndexChanged;
+        }
+        #endregion
+
+        #region GUI Functions
+        private void openTBCFileToolStripMenuItem_Click(Object sender, EventArgs e) {
+            if (caricon.Image != null) {
+                caricon.Image.Dispose();
+            }
+            data.Reset();
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "TBC files (*.tbc)|*.tbc";
+            if (dialog.ShowDialog() == DialogResult.OK) {
+                data.Tyrelocation = dialog.FileName;
+                data.VehicleRoot = Path.GetDirectoryName(dialog.FileName);
+                data.TyreFile = MiscFunctions.FileToListChop(data.Tyrelocation);
+                DataReader dataReader = new DataReader(data, getOnlyNonEncrypted);
+                dataReader.readTireFile(true);
+                compounds();
+                graphs.TireWearGraphs();
+                graphs.TireThermalDegGraph1();
+                graphs.TireThermalDegGraph2();
+                graphs.TireTempGraph();
+                graphs.WearheatGraph();
+                labels.setTireLabels();
+                // Tab index 3 is taken to be the tyre tab; this depends on the designer's tab
+                // order.
+                this.tabs.SelectedIndex = 3;
+                makevisible(true, true);
+            } else {
+                MessageBox.Show("No file selected.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void OpenvehFile() {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Vehicle files (*.veh)|*.veh";
+            if (dialog.ShowDialog() == DialogResult.OK) {
+                data.VEHlocation = dialog.FileName;
+                data.MASlocation = "";
+            } else {
+                MessageBox.Show("No file selected.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void openVEHicleFileToolStripMenuItem_Click(Object sender, EventArgs e) {
+            if (caricon.Image != null) {
+                caricon.Image.Dispose();
+            }
+            data.Reset();
+            this.OpenvehFile();
+            // openVEHicleFileToolStripMenuItem relies on data.Reset to leave VEHlocation null, so
+            // a cancelled dialog skips loading.
+            if (data.VEHlocation != null) {
+                this.loadFiles(true);
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(Object sender, EventArgs e) {
+            this.Close();
+        }
+
+        private void openVehicleSelectorToolStripMenuItem_Click(Object sender, EventArgs e) {
+            #region Clean Instances before Opening Vehicle Selector
+            // Each Close raises FormClosed, which removes that window from this list, so the loop
+            // moves forward by always closing index 0.
+            while(0 < instances.Count) {
+                instances[0].Close();
+            }
+            instances.Clear();
+            #endregion
+            selecta = new VehSelector("CarStat", this);
+            selecta.FormClosing += new FormClosingEventHandler(selecta_FormClosing);
+        }
+
+        private void selecta_FormClosing(Object sender, FormClosingEventArgs e) {
+            List<Thread> threads = new List<Thread>();
+            List<CarStat2> instanceList = new List<CarStat2>();
+            bool newMasterNeeded = false;
+            // The first checked vehicle is loaded in this window. Each further vehicle gets a
+            // hidden instance whose data loads on its own thread while this window loads.
+            if (selecta.getCheckedVehicles().Count != 0) {
+                this.Cursor = Cursors.WaitCursor;
+                if (caricon.Image != null) {
+                    caricon.Image.Dispose();
+                }
+                data.Reset();
+                data.VEHlocation = selecta.getCheckedVehicles()[0].Locatie;
+                data.MASlocation = selecta.getCheckedVehicles()[0].MasFile;
+                this.Height = FormSize.WindowHeightDefault;
+                this.Width = FormSize.WindowWidthDefault;
+                checkShowUpgrades.Checked = false;
+
+                #region Create Instances for other cars
+                List<Vehicle> vehicles = selecta.getCheckedVehicles();
+                for (int i = 1; i < vehicles.Count; i++) {
+                    CarStat2 instance = new CarStat2(vehicles[i].Locatie, vehicles[i].MasFile, this);
+                    instanceList.Add(instance);
+                    Thread thread = new Thread(instance.childInitCarDataCreation);
+                    thread.Name = "Init-" + i;
+                    thread.Start();
+                    threads.Add(thread);
+                }
+                #endregion
+                if (selecta.getCheckedVehicles().Count > 1) {
+                    // master is set to this form for the length of the load, so loadFiles skips
+                    // the file cleanup while the children are still reading. It is set back to
+                    // null afterwards.
+                    this.master = this;
+                    this.Location = new Point(0, 0);
+                    this.Show();
+                    newMasterNeeded = true;
+                }
+                try {
+                    loadFiles(true);
+                } catch (Exception ex) {
+                    ex.ToString();
+                }
+                this.Cursor = Cursors.Default;
+            }
+            selecta.Dispose();
+            if (newMasterNeeded) {
+                master = null;
+                // All child loads must finish before windows are built from their data. The shared
+                // cleanup then runs once at the end.
+                foreach (Thread thread in threads) {
+                    thread.Join();
+                }
+                int count = 1;
+                foreach (CarStat2 instance in instanceList) {
+                    // Count starts at 1 so the secondary windows take screen positions after this
+                    // one at (0, 0).
+                    Point windowLocation = MiscFunctions.getLocation(count, instanceList.Count);
+                    instances.Add(new CarStat2(instance.getCarData, windowLocation, this));
+                    count++;
+                }
+                MessageBox.Show("You are now in multi-car mode. You can control all the CarStat-screens with the top left one.\nIf you want to close all instances at once, close the top left one.", "In multi-car mode", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                CarStat_2.DataObjects.DataReader.readFileCleanup();
+            }
+        }
+
+        private void btnDefaultSetup_Click(Object sender, EventArgs e) {
+            setupCreator.setToDefault();
+        }
+
+        private void btnLoadSetup_Click(Object sender, EventArgs e) {
+            new SetupManager(this);
+        }
+
+        private void btnSaveSetup_Click(Object sender, EventArgs e) {
+            String tempPath = Path.GetTempPath();
+            Guid temp = Guid.NewGuid();
+            String setupLoc = tempPath + temp.ToString() + ".svm";
+            // A new GUID name is generated until it matches no existing file in the temp folder.
+            while (File.Exists(setupLoc)) {
+                tempPath = Path.GetTempPath();
+                temp = Guid.NewGuid();
+                setupLoc = tempPath + temp.ToString() + ".svm";
+            }
+            try {
+                setupCreator.saveSetup(setupLoc);
+            } catch (Exception ex) {
+                MessageBox.Show("Error while saving setup.\n" + ex.Message + "\n\n" + ex.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            // The move dialog opens even if saving failed above.
+            new MoveSetupDialog(this, setupCreator.getSetup(), Path.Combine(RegistryFunctions.GetRfactorLocation(), "UserData\\player\\Settings"));
+        }
+
+        private void chkRealValues_CheckedChanged(Object sender, EventArgs e) {
+            setupCreator.setRealValues(chkRealValues.Checked);
+        }
+
+        private void aboutToolStripMenuItem_Click(Object sender, EventArgs e) {
+            new About(this, versionNumber);
+        }
+
+        private void helpToolStripMenuItem1_Click(Object sender, EventArgs e) {
+            new Help(this);
+        }
+
+        private void openOptionsMenu_Click(Object sender, EventArgs e) {
+            new OptionsMenu(this);
+        }
+
+        private void openSetupsManager_Click(Object sender, EventArgs e) {
+            new SetupManager(this);
+        }
+
+        private void returnToCarStatSelector_Click(Object sender, EventArgs e) {
+            if (this.openCarStatSelector == null) {
+                // Without a selector callback, going back to the selector runs the normal close
+                // path. For the master, that exits the application.
+                this.CarStat_FormClosed(sender, null);
+            } else {
+                this.openCarStatSelector(sender, e);
+                this.Hide();
+            }
+        }
+
+        private void CheckCompounds1_SelectedIndexChanged(object sender, EventArgs e) {
+            // Changes in compound list 1 are copied by index to every secondary window. If a
+            // window has fewer compounds, that raises ArgumentOutOfRangeException, which here
+            // means the cars come from different mods.
+            if (!init) {
+                fillView(false);
+                try {
+                    foreach (CarStat2 item in instances) {
+                        for (int i = 0; i < CheckCompounds1.Items.Count; i++) {
+                            item.CheckCompounds1.SetItemChecked(i, CheckCompounds1.GetItemChecked(i));
+                        }
+                        item.CheckCompounds1.SetSelected(CheckCompounds1.SelectedIndex, true);
+                        item.CheckCompounds1.Refresh();
+                    }
+                } catch (ArgumentOutOfRangeException) {
+                    MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
+                }
+            }
+
+        }
+
+        private void CheckCompounds2_SelectedIndexChanged(object sender, EventArgs e) {
+            if (!init) {
+                labels.setTireLabels();
+                fillView(false);
+                try {
+                    foreach (CarStat2 item in instances) {
+                        for (int i = 0; i < CheckCompounds2.Items.Count; i++) {
+                            item.CheckCompounds2.SetItemChecked(i, CheckCompounds2.GetItemChecked(i));
+                        }
+                        item.CheckCompounds2.SetSelected(CheckCompounds2.SelectedIndex, true);
+                        item.CheckCompounds2.Refresh();
+                    }
+                } catch (ArgumentOutOfRangeException) {
+                    MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
+                }
+            }
+        }
+        #endregion
+
+        #endregion
+    }
+}
