@@ -1,5 +1,5 @@
 using CarStat_2.DataObjects;
-using CarStat_2.Misc;
+using Misc;
 using CarStat_2.Windows;
 using CarStat_2.Setup_Manager;
 using SelectorCarStat2;
@@ -21,6 +21,93 @@ namespace CarStat_2 {
         private CarData data = new CarData();
         private List<CarStat2> instances = new List<CarStat2>();
         private FormSizeData FormSize = new FormSizeData();
+        private SetLabels labels;
+        private VersionNumber versionNumber;
+        private bool init;
+        private VehSelector selecta;
+        private static Thread fileExtractionThread;
+        internal static Dictionary<string, Dictionary<string, string[]>> defaultHDV;
+        internal static Dictionary<string, Dictionary<string, string[]>> defaultTGM;
+        /// <summary>
+        /// Set only by a launcher that has a selector to go back to; null here.
+        /// </summary>
+        internal EventHandler openCarStatSelector;
+        #endregion
+
+        #region Getters and Setters
+        internal CarData getCarData { get { return data; } }
+        internal bool getOnlyNonEncrypted { get { return !RegistryFunctions.LoadReadEncrytedFiles(); } }
+        // The units are the master's choice, so every window of a multi-car set shows the same.
+        internal bool getMenuTempChecked { get { return (master ?? this).menuTemp.Checked; } }
+        internal bool getMenuTorqueChecked { get { return (master ?? this).menuTorque.Checked; } }
+        internal bool getMenuPowerChecked { get { return (master ?? this).menuPower.Checked; } }
+        internal ZedGraph.ZedGraphControl getZedEngine { get { return zedEngine; } }
+        internal ZedGraph.ZedGraphControl getZedFrontBrakes { get { return zedBrakeFront; } }
+        internal ZedGraph.ZedGraphControl getZedRearBrakes { get { return zedBrakeRear; } }
+        internal ZedGraph.ZedGraphControl getZedTire { get { return zedTire; } }
+        internal ZedGraph.ZedGraphControl getZedTire2 { get { return zedTire2; } }
+        internal ZedGraph.ZedGraphControl getZedTireTemps { get { return zedTireTemps; } }
+        internal ZedGraph.ZedGraphControl getZedTireThermalDeg1 { get { return zedThermal1; } }
+        internal ZedGraph.ZedGraphControl getZedTireThermalDeg2 { get { return zedThermal2; } }
+        internal ZedGraph.ZedGraphControl getZedWear { get { return zedWear; } }
+        internal CheckedListBox getCheckCompounds1 { get { return CheckCompounds1; } }
+        internal CheckedListBox getCheckCompounds2 { get { return CheckCompounds2; } }
+        internal CheckedListBox getCheckCompounds3 { get { return CheckCompounds3; } }
+        internal CheckedListBox getCheckCompounds4 { get { return CheckCompounds4; } }
+        internal CheckedListBox getCheckCompounds5 { get { return CheckCompounds5; } }
+        internal CheckedListBox getCheckCompounds6 { get { return CheckCompounds6; } }
+        internal CheckBox getCheckEngineFriction { get { return CheckEngineFriction; } }
+
+        internal string getTextboxText(string name) {
+            return this.Controls.Find(name, true)[0].Text;
+        }
+
+        internal void setLabelText(string name, string text) {
+            this.Controls.Find(name, true)[0].Text = text;
+        }
+
+        /// <summary>
+        /// The mixture value (range start + step * setting) that fuelAirMixtureTorqueMulti looks up:
+        /// the chosen setting when its box is ticked, the engine's own otherwise; 1 without a range.
+        /// </summary>
+        internal double getFuelMixture() {
+            if (MiscFunctions.getProperty(data.EngineData.Values, "EngineMixtureRange") == null) {
+                return 1;
+            }
+            return engineRangeValue("EngineMixture", chkEngineMixture, cbFuelMixture);
+        }
+
+        /// <summary>
+        /// The boost mapping as a step count, chosen as the mixture is; 0 without a range.
+        /// </summary>
+        internal int getBoostMapping() {
+            if (MiscFunctions.getProperty(data.EngineData.Values, "EngineBoostRange") == null) {
+                return 0;
+            }
+            return (int)Math.Round(engineRangeValue("EngineBoost", chkBoostMapping, cbBoostMapping));
+        }
+
+        /// <summary>
+        /// The absolute boost pressure in Pa for the boost mapping (TurboBoostPressure: pressure at
+        /// mapping 0, pressure added per step), or -1 without a turbo.
+        /// </summary>
+        internal int getBoostPressure() {
+            string pressure = MiscFunctions.getProperty(data.EngineData.Values, "TurboBoostPressure", 0);
+            if (MiscFunctions.getTurboAmount(data.EngineData.EngineFile) == 0 || pressure == null) {
+                return -1;
+            }
+            return (int)(double.Parse(pressure) + double.Parse(MiscFunctions.getProperty(data.EngineData.Values, "TurboBoostPressure", 1)) * getBoostMapping());
+        }
+
+        private double engineRangeValue(string key, CheckBox choose, ComboBox choice) {
+            int setting;
+            if (choose.Checked && choice.SelectedIndex != -1) {
+                setting = choice.SelectedIndex;
+            } else {
+                int.TryParse(MiscFunctions.getProperty(data.EngineData.Values, key + "Setting"), out setting);
+            }
+            return double.Parse(MiscFunctions.getProperty(data.EngineData.Values, key + "Range", 0)) + double.Parse(MiscFunctions.getProperty(data.EngineData.Values, key + "Range", 1)) * setting;
+        }
         #endregion
 
         #region Main Methods
@@ -81,6 +168,9 @@ namespace CarStat_2 {
             FormSize.WindowHeight = this.Height;
             FormSize.WindowHeightDefault = this.Height;
             FormSize.WindowWidthDefault = this.Width;
+            menuTemp.Checked = RegistryFunctions.LoadMenuSetting("Temperature") == MiscFunctions.Units.F;
+            menuTorque.Checked = RegistryFunctions.LoadMenuSetting("Torque") != MiscFunctions.Units.ftlb;
+            menuPower.Checked = RegistryFunctions.LoadMenuSetting("Power") == MiscFunctions.Units.HP;
         }
 
         private static bool IsUpgradeType(TreeNode node) {
@@ -414,6 +504,48 @@ namespace CarStat_2 {
                 treeUpgrades.Nodes[0].EnsureVisible();
             }
         }
+
+        /// <summary>
+        /// Applies the HDV lines of the checked level under this upgrade type to the car's HDV values
+        /// and multiplies TheEngineUpgrade by the change of [ENGINE] GeneralTorqueMult and
+        /// GeneralPowerMult. The first type starts again from the HDV file's own lines, so applying
+        /// every type in order always gives the same car.
+        /// </summary>
+        private void readCheckedUpgrades(TreeNode typeNode) {
+            if (typeNode.Index == 0) {
+                data.HDVehicleData.Values = DataReader.ListToMultiLevelDict(data.HDVehicleData.HDVfile);
+                data.TheEngineUpgrade = new EngineUpgrade(1, 1);
+            }
+            double torqueMult = getEngineMult("GeneralTorqueMult");
+            double powerMult = getEngineMult("GeneralPowerMult");
+            int i = data.UpgradeFile.FindIndex(line => line.Trim() == typeNode.Tag.ToString());
+            foreach (TreeNode level in typeNode.Nodes) {
+                if (level.Checked) {
+                    i = data.UpgradeFile.FindIndex(i, line => line.Trim() == level.Tag.ToString());
+                    string section = "";
+                    for (i++; i < data.UpgradeFile.Count && !data.UpgradeFile[i].ToLower().Contains("upgradelevel=") && !data.UpgradeFile[i].Contains("UpgradeType"); i++) {
+                        string item = data.UpgradeFile[i].Trim();
+                        if (!item.StartsWith("HDV=")) {
+                            continue;
+                        }
+                        // "HDV=[ENGINE]" names the section; "HDV=Key*=value" changes a value in it.
+                        item = item.Substring(4).Trim();
+                        if (item.StartsWith("[")) {
+                            section = item.Trim('[', ']');
+                        } else if (item.Contains("=")) {
+                            MiscFunctions.changeParameter(data.HDVehicleData.Values, section, item.Substring(0, item.IndexOf('=')).Trim(), DataReader.prepareValue(item.Substring(item.IndexOf('=') + 1)), 0);
+                        }
+                    }
+                }
+            }
+            data.TheEngineUpgrade.GeneralTorqueMult *= getEngineMult("GeneralTorqueMult") / torqueMult;
+            data.TheEngineUpgrade.GeneralPowerMult *= getEngineMult("GeneralPowerMult") / powerMult;
+        }
+
+        private double getEngineMult(string key) {
+            double mult;
+            return double.TryParse(MiscFunctions.getProperty(data.HDVehicleData.Values, "engine", key), out mult) ? mult : 1;
+        }
         #endregion
 
         #region Other Methods
@@ -526,8 +658,54 @@ namespace CarStat_2 {
             chkTrackbar.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "TrackBar", 0).Equals("1");
             chkDriverswap.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "Driver", 0).Equals("1");
             chkTirePressure.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "PressureOnTheFly", 0).Equals("1");
-            // SpringRubber reads index 3 of its entry, while every other key reads index 0.
-            chkSpringRubber.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "SpringRubber", 3).Equals("1");
+            chkSpringRubber.Enabled = overwrite || MiscFunctions.getProperty(pitEntry, "SpringRubber", 0).Equals("1");
+        }
+
+        /// <summary>
+        /// Works out the stop from the [PITMENU] times: preparation, then fuelling and the tyre change
+        /// side by side when both concurrent flags are 1 and one after the other when not, damage and
+        /// driver swap likewise by their own flags, and every ticked adjustment after that.
+        /// </summary>
+        private void btnSimulatePitstop_Click(object sender, EventArgs e) {
+            double fuel;
+            if (!double.TryParse(txtAmountFuel.Text, out fuel)) {
+                MessageBox.Show("Please enter the amount of fuel as a number of liters.", "Pit stop simulation", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Dictionary<string, string[]> pit = data.HDVehicleData.Values["pitmenu"];
+            double preparation = getPitTime(pit, "Preparation", 1);
+            double fuelTime = fuel > 0 ? getPitTime(pit, "FuelTime", 2) + fuel / getPitTime(pit, "FuelTime", 0) + getPitTime(pit, "FuelTime", 3) : 0;
+            int tires = dropChangeTires.SelectedItem == null ? 0 : int.Parse(dropChangeTires.SelectedItem.ToString());
+            double tireTime = tires == 0 ? 0 : getPitTime(pit, "TireTime", tires > 2 ? 1 : 0);
+            double damageTime = (chkAeroDamage.Checked ? getPitTime(pit, "DamageTime", 0) : 0) + (chkSuspDamage.Checked ? getPitTime(pit, "DamageTime", 2) : 0);
+            double driverTime = chkDriverswap.Checked ? getPitTime(pit, "DriverTime", 0) : 0;
+            double adjustments = (chkFrontWing.Checked ? getPitTime(pit, "FrontWingTime", 0) : 0)
+                + (chkRearWing.Checked ? getPitTime(pit, "RearWingTime", 0) : 0)
+                + (chkRadiatorTap.Checked ? getPitTime(pit, "RadiatorTime", 0) : 0)
+                + (chkWedge.Checked ? getPitTime(pit, "WedgeTime", 0) : 0)
+                + (chkTrackbar.Checked ? getPitTime(pit, "TrackBarTime", 0) : 0)
+                + (chkTirePressure.Checked ? getPitTime(pit, "PressureTime", 0) : 0)
+                + (chkSpringRubber.Checked ? getPitTime(pit, "SpringRubberTime", 0) : 0);
+            double service = getPitTime(pit, "FuelTime", 4) == 1 && getPitTime(pit, "TireTime", 3) == 1 ? Math.Max(fuelTime, tireTime) : fuelTime + tireTime;
+            service = getPitTime(pit, "DamageTime", 3) == 1 ? Math.Max(service, damageTime) : service + damageTime;
+            service = getPitTime(pit, "DriverTime", 3) == 1 ? Math.Max(service, driverTime) : service + driverTime;
+            lblPitResultPreparation.Text = Math.Round(preparation, 1) + " secs";
+            lblPitResultFuel.Text = Math.Round(fuelTime, 1) + " secs";
+            lblPitResultTires.Text = Math.Round(tireTime, 1) + " secs";
+            lblPitResultAdjustments.Text = Math.Round(adjustments, 1) + " secs";
+            lblPitResultDamage.Text = Math.Round(damageTime, 1) + " secs";
+            lblPitResultDriver.Text = Math.Round(driverTime, 1) + " secs";
+            lblPitResultTotal.Text = Math.Round(preparation + service + adjustments, 1) + " secs";
+            grpPitResult.Visible = true;
+        }
+
+        /// <summary>
+        /// A [PITMENU] field as a number; a missing one counts as 0.
+        /// </summary>
+        private static double getPitTime(Dictionary<string, string[]> pit, string key, int field) {
+            double time;
+            double.TryParse(MiscFunctions.getProperty(pit, key, field), out time);
+            return time;
         }
         #endregion
 
@@ -818,6 +996,135 @@ namespace CarStat_2 {
                     MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
                 }
             }
+        }
+
+        private void CheckCompounds3_SelectedIndexChanged(object sender, EventArgs e) {
+            copyCompoundChecks(CheckCompounds3, item => item.CheckCompounds3);
+        }
+
+        private void CheckCompounds4_SelectedIndexChanged(object sender, EventArgs e) {
+            copyCompoundChecks(CheckCompounds4, item => item.CheckCompounds4);
+        }
+
+        private void checkCompounds5_SelectedIndexChanged(object sender, EventArgs e) {
+            copyCompoundChecks(CheckCompounds5, item => item.CheckCompounds5);
+        }
+
+        private void CheckCompounds6_SelectedIndexChanged(object sender, EventArgs e) {
+            copyCompoundChecks(CheckCompounds6, item => item.CheckCompounds6);
+        }
+
+        /// <summary>
+        /// Redraws and copies the list's checks by index to every secondary window, as lists 1 and 2 do.
+        /// </summary>
+        private void copyCompoundChecks(CheckedListBox list, Func<CarStat2, CheckedListBox> itemList) {
+            if (!init) {
+                fillView(false);
+                try {
+                    foreach (CarStat2 item in instances) {
+                        for (int i = 0; i < list.Items.Count; i++) {
+                            itemList(item).SetItemChecked(i, list.GetItemChecked(i));
+                        }
+                        itemList(item).SetSelected(list.SelectedIndex, true);
+                        itemList(item).Refresh();
+                    }
+                } catch (ArgumentOutOfRangeException) {
+                    MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
+                }
+            }
+        }
+
+        private void menuUnits_CheckedChanged(object sender, EventArgs e) {
+            RegistryFunctions.RememberMenuSetting(menuTemp.Checked ? MiscFunctions.Units.F : MiscFunctions.Units.C, "Temperature");
+            RegistryFunctions.RememberMenuSetting(menuTorque.Checked ? MiscFunctions.Units.Nm : MiscFunctions.Units.ftlb, "Torque");
+            RegistryFunctions.RememberMenuSetting(menuPower.Checked ? MiscFunctions.Units.HP : MiscFunctions.Units.kW, "Power");
+            redrawView();
+        }
+
+        /// <summary>
+        /// The mixture, boost and aspiration choices and the engine multipliers redraw the engine graph
+        /// and its figures only, so the chosen settings stay in their boxes.
+        /// </summary>
+        private void engineOptions_Changed(object sender, EventArgs e) {
+            cbFuelMixture.Enabled = chkEngineMixture.Checked;
+            cbBoostMapping.Enabled = chkBoostMapping.Checked;
+            if (data.Tyrelocation == null) {
+                return;
+            }
+            graphs.EngineGraph(false);
+            labels.setEngineLabels();
+            lblTurbo.Visible = radbAspTurbo.Checked;
+        }
+
+        private void txtCustomTemp_TextChanged(object sender, EventArgs e) {
+            if (data.Tyrelocation == null) {
+                return;
+            }
+            // Text that is no number yet (while typing) leaves the graph as it was.
+            try {
+                graphs.TireThermalDegGraph2();
+            } catch (FormatException) {
+            }
+        }
+
+        private void chkPitStopManualOverwrite_CheckedChanged(object sender, EventArgs e) {
+            pitstopSimOptions(chkPitStopManualOverwrite.Checked);
+        }
+
+        private void checkShowUpgrades_CheckedChanged(object sender, EventArgs e) {
+            if (grpUpgrades.Visible == checkShowUpgrades.Checked) {
+                return;
+            }
+            grpUpgrades.Visible = checkShowUpgrades.Checked;
+            // Form_Resize leaves the tabs as they are when the window grows by ExpandSize with the
+            // panel shown; on hiding, the stored height shrinks first for the same effect.
+            if (checkShowUpgrades.Checked) {
+                this.Height += FormSize.ExpandSize;
+            } else {
+                FormSize.WindowHeight -= FormSize.ExpandSize;
+                this.Height -= FormSize.ExpandSize;
+            }
+        }
+
+        internal void btnRescale_Click(object sender, EventArgs e) {
+            zedEngine.RestoreScale(zedEngine.GraphPane);
+            graphs.EngineGraph(true);
+        }
+
+        /// <summary>
+        /// The levels of a type act as radio buttons; a change is applied in every window of the set.
+        /// </summary>
+        private void treeUpgrades_AfterCheck(object sender, TreeViewEventArgs e) {
+            if (e.Action == TreeViewAction.Unknown || e.Node.Parent == null) {
+                return;
+            }
+            foreach (TreeNode level in e.Node.Parent.Nodes) {
+                level.Checked = level == e.Node;
+            }
+            applyUpgrades();
+            try {
+                foreach (CarStat2 item in instances) {
+                    TreeNode type = item.treeUpgrades.Nodes[e.Node.Parent.Index];
+                    foreach (TreeNode level in type.Nodes) {
+                        level.Checked = level.Index == e.Node.Index;
+                    }
+                    item.applyUpgrades();
+                }
+            } catch (ArgumentOutOfRangeException) {
+                MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
+            }
+        }
+
+        private void applyUpgrades() {
+            foreach (TreeNode node in treeUpgrades.Nodes) {
+                readCheckedUpgrades(node);
+            }
+            new DataReader(data, getOnlyNonEncrypted).rereadForUpgrading();
+            fillView(false);
+        }
+
+        private void CarStat_Click(object sender, EventArgs e) {
+            master.Activate();
         }
         #endregion
 

@@ -1,13 +1,11 @@
-using Supporting_code.Classes.File_related.RF1_file_classes;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using CarStat_2.Misc;
+using Misc;
 using System.Windows.Forms;
 using System.Security.AccessControl;
 using System.Runtime.Remoting.Messaging;
 using System.Collections;
-using Supporting_code.Classes.Misc;
 
 namespace CarStat_2
 {

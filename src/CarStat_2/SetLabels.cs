@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using CarStat_2.Misc;
+using Misc;
 
 namespace CarStat_2
 {

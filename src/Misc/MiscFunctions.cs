@@ -599,6 +599,11 @@ namespace Misc
             return returnOption;
         }
 
+        public static string getProperty(Dictionary<string, Dictionary<string, string[]>> dict, string groupKey, string property)
+        {
+            return getProperty(dict, groupKey, property, 0, 0);
+        }
+
         public static string getProperty(Dictionary<string, Dictionary<string, string[]>> dict, string groupKey, string property, int value)
         {
             return getProperty(dict, groupKey, property, 0, value);
@@ -617,6 +622,11 @@ namespace Misc
             Dictionary<string, string[]> innerDict = null;
             dict.TryGetValue(groupKey, out innerDict);
             return getProperty(innerDict, property, segment, value);
+        }
+
+        public static string getProperty(Dictionary<string, string[]> dict, string property)
+        {
+            return getProperty(dict, property, 0, 0);
         }
 
         public static string getProperty(Dictionary<string, string[]> dict, string property, int value)

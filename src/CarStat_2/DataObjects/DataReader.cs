@@ -4,9 +4,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.IO;
 using System.Windows.Forms;
-using CarStat_2.Util;
 using System.Runtime.Serialization.Formatters.Binary;
-using CarStat_2.Misc;
+using Misc;
 using System.Threading;
 
 namespace CarStat_2.DataObjects
@@ -904,12 +903,12 @@ namespace CarStat_2.DataObjects
                     currentDir = DirSearchIn(startdir, filename, onlyNonEncrypted, tempfolder);
                 }
                 // After the start directory, the search climbs up to five parent levels. Running
-                // out of backslashes throws and is caught, so the result is null.
-                string cDir = startdir.Substring(0,startdir.LastIndexOf(@"\"));
+                // out of folder separators throws and is caught, so the result is null.
+                string cDir = startdir.Substring(0,startdir.LastIndexOf(Path.DirectorySeparatorChar));
                 for (int j = 0; currentDir == null && j < 5; j++)
                 {
                     currentDir = DirSearchIn(cDir, filename, onlyNonEncrypted, tempfolder);
-                    cDir = cDir.Substring(0, cDir.LastIndexOf(@"\"));
+                    cDir = cDir.Substring(0, cDir.LastIndexOf(Path.DirectorySeparatorChar));
                 }                
                 //Step upwards in directory tree until hdv found or no more dirs.
                 return currentDir;
