@@ -649,7 +649,7 @@ namespace CarStat_2
             this.tabControlGeneral.Name = "tabControlGeneral";
             this.tabControlGeneral.Size = new System.Drawing.Size(712, 488);
             this.tabControlGeneral.TabIndex = 0;
-            this.tabControlGeneral.Text = "Team & car";
+            this.tabControlGeneral.Text = "Team && car";
             // 
             // grpTeam
             // 
@@ -3141,6 +3141,7 @@ namespace CarStat_2
             this.grpUpgrades.TabIndex = 3;
             this.grpUpgrades.TabStop = false;
             this.grpUpgrades.Text = "Upgrades";
+            this.grpUpgrades.Visible = false;
             // 
             // treeUpgrades
             // 

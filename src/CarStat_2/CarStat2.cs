@@ -1,6 +1,7 @@
 using CarStat_2.DataObjects;
 using Misc;
 using CarStat_2.Windows;
+using Help = CarStat_2.Windows.Help;
 using CarStat_2.Setup_Manager;
 using SelectorCarStat2;
 using System;

@@ -17,8 +17,8 @@ namespace Misc
         public MixedCheckBoxesTreeView()
             : base()
         {
-            // The tree keeps drawing the lines, the plus/minus signs and the text; OnDrawNode
-            // paints over the box the tree draws left of the text.
+            // The tree keeps drawing the lines and the plus/minus signs; OnDrawNode draws the text
+            // and paints over the box the tree draws left of it.
             this.DrawMode = TreeViewDrawMode.OwnerDrawText;
         }
 
@@ -40,7 +40,7 @@ namespace Misc
 
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
-            // The text is drawn here too: Mono's default text of a selected owner-drawn node is
+            // The text is drawn here as well: Mono's default text of a selected owner-drawn node is
             // white on white.
             Rectangle text = e.Node.Bounds;
             Color textColor = e.Node.ForeColor.IsEmpty ? this.ForeColor : e.Node.ForeColor;

@@ -55,11 +55,12 @@ namespace CarStat_2.Windows
             this.tbHelp.Multiline = true;
             this.tbHelp.ReadOnly = true;
             this.tbHelp.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.tbHelp.Size = new System.Drawing.Size(460, 300);
+            this.tbHelp.Size = new System.Drawing.Size(460, 320);
+            this.tbHelp.TabStop = false;
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(397, 320);
+            this.btnClose.Location = new System.Drawing.Point(397, 340);
             this.btnClose.Size = new System.Drawing.Size(75, 25);
             this.btnClose.Text = "Close";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -67,7 +68,7 @@ namespace CarStat_2.Windows
             // Help
             // 
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(484, 357);
+            this.ClientSize = new System.Drawing.Size(484, 377);
             this.Controls.Add(this.tbHelp);
             this.Controls.Add(this.btnClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
