@@ -19,20 +19,21 @@ namespace CarStat_2.Windows
             InitializeComponent();
             tbHelp.Text =
                 "Opening a car\r\n" +
-                "- File menu, open a vehicle file: choose the car's .veh file. The rest of the car's files are read from its folder.\r\n" +
-                "- File menu, open the vehicle selector: it lists the cars of your rFactor 2 install. Check one or more cars and close the selector to open them. " +
+                "- File > Open vehicle file (.veh): choose the car's .veh file. The rest of the car's files are read from its folder.\r\n" +
+                "- File > Open vehicle selector: it lists the cars of your rFactor 2 install. Check one or more cars and close the selector to open them. " +
                 "More cars open one window each, all controlled from the top left one.\r\n" +
-                "- File menu, open a tyre file: choose a .tbc file to see only its compounds on the Tyres tab.\r\n" +
-                "Cars with encrypted files are read only when 'Only open non-encrypted files' is unchecked in the Settings menu.\r\n" +
+                "- File > Open tyre file (.tbc): choose a tyre file to see only its compounds on the Tyres tab.\r\n" +
+                "Cars with encrypted files are read only when 'Only open non-encrypted files' is unchecked in Settings > Options. " +
+                "'Show upgrades' lists the car's upgrades.\r\n" +
                 "\r\n" +
                 "The tabs\r\n" +
-                "- Team & car: the team, the car's class, weight, dimensions, aero and its upgrades.\r\n" +
+                "- Team & car: the team and the car: weight, balance, fuel capacity, drag, gearbox and the penalties of the driving aids.\r\n" +
                 "- Engine: the torque and power curves, rev limits, fuel use, engine mixture and boost mapping.\r\n" +
                 "- Brakes: the front and rear brakes: torque, thickness, wear and temperatures.\r\n" +
                 "- Tyres: per compound graphs of grip against wear, temperature and heat.\r\n" +
                 "- Pit stop: a pit stop simulator for refuelling, tyre changes and repairs, with the time the stop takes.\r\n" +
-                "- Setup: the car's setup options. Default resets them, Load Setup opens the Setup Manager, " +
-                "and Save Setup saves the setup into a track folder of rFactor 2.";
+                "- Setup: the car's setup options. Default resets them, Load setup opens the Setup Manager, " +
+                "and Save setup saves the setup into a track folder of rFactor 2.";
 
             Owner = owner;
             Show();
