@@ -779,6 +779,9 @@ namespace CarStat_2 {
                 data.TyreFile = MiscFunctions.FileToListChop(data.Tyrelocation);
                 DataReader dataReader = new DataReader(data, getOnlyNonEncrypted);
                 dataReader.readTireFile(true);
+                // The graphs are shown before they are drawn; a ZedGraphControl drawn while
+                // hidden stays blank under Mono.
+                makevisible(true, true);
                 compounds();
                 graphs.TireWearGraphs();
                 graphs.TireThermalDegGraph1();
@@ -789,7 +792,6 @@ namespace CarStat_2 {
                 // Tab index 3 is taken to be the tyre tab; this depends on the designer's tab
                 // order.
                 this.tabs.SelectedIndex = 3;
-                makevisible(true, true);
             } else {
                 MessageBox.Show("No file selected.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
