@@ -122,6 +122,10 @@ namespace CarStat_2 {
             this.versionNumber = versionNumber;
             InitializeComponent();
             Init();
+            // The units the user chose last time; secondary windows use the master's.
+            menuTemp.Checked = RegistryFunctions.LoadMenuSetting("Temperature") == MiscFunctions.Units.F;
+            menuTorque.Checked = RegistryFunctions.LoadMenuSetting("Torque") != MiscFunctions.Units.ftlb;
+            menuPower.Checked = RegistryFunctions.LoadMenuSetting("Power") == MiscFunctions.Units.HP;
             graphs = new Graphs(this);
             labels = new SetLabels(this);
             setupCreator = new SetupCreator(this);
@@ -169,9 +173,6 @@ namespace CarStat_2 {
             FormSize.WindowHeight = this.Height;
             FormSize.WindowHeightDefault = this.Height;
             FormSize.WindowWidthDefault = this.Width;
-            menuTemp.Checked = RegistryFunctions.LoadMenuSetting("Temperature") == MiscFunctions.Units.F;
-            menuTorque.Checked = RegistryFunctions.LoadMenuSetting("Torque") != MiscFunctions.Units.ftlb;
-            menuPower.Checked = RegistryFunctions.LoadMenuSetting("Power") == MiscFunctions.Units.HP;
         }
 
         private static bool IsUpgradeType(TreeNode node) {
