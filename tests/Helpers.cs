@@ -17,6 +17,30 @@ using Misc;
 namespace CarStat2.Tests
 {
     /// <summary>
+    /// Closes the windows a test leaves open and puts the program's registry values back.
+    /// </summary>
+    public abstract class UiTest : IDisposable
+    {
+        readonly Dictionary<string, object> saved;
+
+        protected UiTest()
+        {
+            Ui.Run(() => { });
+            saved = Ui.Key().GetValueNames().ToDictionary(n => n, n => Ui.Key().GetValue(n));
+        }
+
+        public void Dispose()
+        {
+            try { Ui.CloseAll(); }
+            finally
+            {
+                foreach (string name in Ui.Key().GetValueNames().Where(n => !saved.ContainsKey(n))) Ui.Key().DeleteValue(name);
+                foreach (KeyValuePair<string, object> value in saved) Ui.Key().SetValue(value.Key, value.Value);
+            }
+        }
+    }
+
+    /// <summary>
     /// Runs all window work on one STA thread of its own, with a time limit, answers the message
     /// boxes the program opens, and reaches private members.
     /// </summary>
@@ -30,6 +54,8 @@ namespace CarStat2.Tests
         {
             // Extractions go to a temp folder of the tests, not beside the test runner.
             MiscFunctions.tempFolder = Path.Combine(Path.GetTempPath(), "carstat-tests-temp");
+            // The MAS extraction script the program writes at start, for tests that read without a window
+            if (!File.Exists("rfactor2.bms")) File.WriteAllBytes("rfactor2.bms", CarStat_2.Properties.Resources.rfactor2);
             Thread thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
             thread.CurrentCulture = new CultureInfo("en-US");
             thread.IsBackground = true;
@@ -47,35 +73,50 @@ namespace CarStat2.Tests
         }
 
         /// <summary>
-        /// Runs action on the UI thread, closing every message box it opens with answer; gives their texts.
+        /// Runs action on the UI thread while a watcher closes every message box (of any thread) with
+        /// answer and gives their texts; a file dialog gets file and Open (Cancel when file is null).
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action)
+        public static List<string> Answering(DialogResult answer, Action action, string file = null)
         {
             List<string> texts = new List<string>();
-            Run(() =>
+            HashSet<Form> seen = new HashSet<Form>();
+            bool done = false;
+            Thread watcher = new Thread(() =>
             {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                for (Thread.Sleep(50); !Volatile.Read(ref done); Thread.Sleep(50))
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        texts.Add(box.Text + ": " + Get(box, "msgbox_text"));
-                        box.DialogResult = answer;
-                    }
-                };
-                timer.Start();
-                try { action(); } finally { timer.Dispose(); }
+                    List<Form> open;
+                    try { open = Application.OpenForms.Cast<Form>().ToList(); } catch (InvalidOperationException) { continue; }
+                    foreach (Form box in open.Where(f => f.IsHandleCreated && (f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "DialogForm" && f.Visible) && seen.Add(f)))
+                        box.BeginInvoke((Action)(() => Answer(box, answer, file, texts)));
+                }
             });
-            return texts;
+            watcher.IsBackground = true;
+            watcher.Start();
+            try { Run(action); } finally { done = true; watcher.Join(); }
+            lock (texts) return texts.ToList();
+        }
+
+        static void Answer(Form box, DialogResult answer, string file, List<string> texts)
+        {
+            if (box.GetType().Name == "MessageBoxForm")
+            {
+                lock (texts) texts.Add(box.Text + ": " + Get(box, "msgbox_text"));
+                box.DialogResult = answer;
+                return;
+            }
+            if (file != null)
+                box.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            box.Controls.OfType<Button>().First(b => b.Text == (file == null ? "Cancel" : "Open")).PerformClick();
         }
 
         /// <summary>
-        /// A main window of its own (master); Dispose it through Close below, never Form.Close.
+        /// A shown main window (a master: never Close it, UiTest disposes it).
         /// </summary>
         public static CarStat_2.CarStat2 NewWindow()
         {
             CarStat_2.CarStat2 window = null;
-            Run(() => window = new CarStat_2.CarStat2(new VersionNumber(2, 3)));
+            Run(() => { window = new CarStat_2.CarStat2(new VersionNumber(2, 3)); window.Show(); });
             return window;
         }
 
@@ -96,25 +137,30 @@ namespace CarStat2.Tests
         public static CarStat_2.CarStat2 Open(string veh, string mas = "")
         {
             CarStat_2.CarStat2 window = NewWindow();
-            Load(window, veh, mas);
+            Xunit.Assert.Empty(Load(window, veh, mas));
             return window;
         }
 
         /// <summary>
-        /// Disposes a window without FormClosed, whose handler ends the process for a master.
+        /// Disposes every open window; a main window without its FormClosed, whose handler ends the
+        /// process for a master.
         /// </summary>
-        public static void Close(Form window)
+        public static void CloseAll()
         {
             Run(() =>
             {
-                window.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), window, "CarStat_FormClosed");
-                window.Dispose();
+                foreach (Form window in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                {
+                    if (window is CarStat_2.CarStat2)
+                        window.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), window, "CarStat_FormClosed");
+                    window.Dispose();
+                }
             });
         }
 
         public static object Call(object target, string method, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+            MethodInfo m = (target as Type ?? target.GetType()).GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
                 .First(x => x.Name == method && x.GetParameters().Length == args.Length);
             try { return m.Invoke(m.IsStatic ? null : target, args); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
@@ -135,25 +181,20 @@ namespace CarStat2.Tests
             return window.Controls.Find(name, true)[0].Text;
         }
 
-        /// <summary>
-        /// Keeps HKCU\SOFTWARE\CarStat values and puts them back (or removes them) when disposed.
-        /// </summary>
-        public sealed class SavedRegistry : IDisposable
+        public static RegistryKey Key()
         {
-            readonly Dictionary<string, object> values = new Dictionary<string, object>();
-            public SavedRegistry(params string[] names)
+            return Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\CarStat");
+        }
+
+        /// <summary>
+        /// Sets HKCU\SOFTWARE\CarStat values: name, value, name, value, ... (null removes); UiTest puts the old ones back.
+        /// </summary>
+        public static void Store(params string[] pairs)
+        {
+            for (int i = 0; i < pairs.Length; i += 2)
             {
-                RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\CarStat");
-                foreach (string name in names) values[name] = key.GetValue(name);
-            }
-            public void Dispose()
-            {
-                RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\CarStat");
-                foreach (KeyValuePair<string, object> v in values)
-                {
-                    if (v.Value == null) key.DeleteValue(v.Key, false);
-                    else key.SetValue(v.Key, v.Value);
-                }
+                if (pairs[i + 1] == null) Key().DeleteValue(pairs[i], false);
+                else Key().SetValue(pairs[i], pairs[i + 1]);
             }
         }
 
@@ -163,11 +204,12 @@ namespace CarStat2.Tests
         public sealed class TempCopy : IDisposable
         {
             public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "carstat-test-" + Guid.NewGuid().ToString("N"));
-            public TempCopy(string from)
+            public TempCopy(string from = null)
             {
+                Directory.CreateDirectory(Path);
+                if (from == null) return;
                 foreach (string dir in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
                     Directory.CreateDirectory(dir.Replace(from, Path));
-                Directory.CreateDirectory(Path);
                 foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
                     File.Copy(file, file.Replace(from, Path));
             }

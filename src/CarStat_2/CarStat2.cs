@@ -122,10 +122,14 @@ namespace CarStat_2 {
             this.versionNumber = versionNumber;
             InitializeComponent();
             Init();
-            // The units the user chose last time; secondary windows use the master's.
-            menuTemp.Checked = RegistryFunctions.LoadMenuSetting("Temperature") == MiscFunctions.Units.F;
-            menuTorque.Checked = RegistryFunctions.LoadMenuSetting("Torque") != MiscFunctions.Units.ftlb;
-            menuPower.Checked = RegistryFunctions.LoadMenuSetting("Power") == MiscFunctions.Units.HP;
+            // The units the user chose last time, all read before the first check stores them again;
+            // secondary windows use the master's.
+            MiscFunctions.Units temperature = RegistryFunctions.LoadMenuSetting("Temperature");
+            MiscFunctions.Units torque = RegistryFunctions.LoadMenuSetting("Torque");
+            MiscFunctions.Units power = RegistryFunctions.LoadMenuSetting("Power");
+            menuTemp.Checked = temperature == MiscFunctions.Units.F;
+            menuTorque.Checked = torque != MiscFunctions.Units.ftlb;
+            menuPower.Checked = power == MiscFunctions.Units.HP;
             graphs = new Graphs(this);
             labels = new SetLabels(this);
             setupCreator = new SetupCreator(this);

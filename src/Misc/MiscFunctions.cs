@@ -245,7 +245,7 @@ namespace Misc
             {
                 return table[(int)difTableLocation];
             }
-            return calcValueBetweenTwoValues(table[(int)difTableLocation], table[(int)difTableLocation + 1], distance % spacing);
+            return calcValueBetweenTwoValues(table[(int)difTableLocation], table[(int)difTableLocation + 1], difTableLocation - (int)difTableLocation);
         }
 
         /// <summary>

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CarStat_2;
+using CarStat_2.Windows;
+using SelectorCarStat2;
+using Xunit;
+
+namespace CarStat2.Tests
+{
+    /// <summary>
+    /// The vehicle selector with the multi-car windows, and About, Help and Options.
+    /// </summary>
+    public class WindowsTests : UiTest
+    {
+        static readonly string Mas = Path.Combine(Ui.CarFolder, "SampleGT_B.mas");
+
+        // Ticks the first two cars of the sample mod (A loose, B in the MAS) and presses the button
+        static void Choose(VehSelector selector, string button)
+        {
+            TreeView tree = (TreeView)Ui.Get(selector, "treeVehicles");
+            Assert.Equal("SampleGT", tree.Nodes.Cast<TreeNode>().Single().Text);
+            Assert.Equal(new[] { "SampleGT_A.veh", "SampleGT_B.veh", "SampleGT_B_Enc.veh" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.Nodes[0].Nodes[0].Checked = true;
+            tree.Nodes[0].Nodes[1].Checked = true;
+            ((Button)Ui.Get(selector, button)).PerformClick();
+        }
+
+        [Theory]
+        [InlineData("btnOk", 2)]
+        [InlineData("btnCancel", 0)]
+        public void VehicleSelector_GivesTheTickedCars(string button, int count)
+        {
+            Ui.Store("Startupdir-RF2", Ui.Sample);
+            CarStat_2.CarStat2 w = Ui.NewWindow();
+            Ui.Run(() =>
+            {
+                VehSelector selector = new VehSelector("CarStat", w);
+                Choose(selector, button);
+                List<Vehicle> cars = selector.getCheckedVehicles();
+                Assert.Equal(count, cars.Count);
+                if (count == 0) return;
+                Assert.Equal(new[] { Path.Combine(Ui.CarFolder, "SampleGT_A.veh"), "" }, new[] { cars[0].Locatie, cars[0].MasFile });
+                Assert.Equal(new[] { Path.Combine(Ui.CarFolder, "SampleGT_B.veh"), Mas }, new[] { cars[1].Locatie, cars[1].MasFile });
+            });
+        }
+
+        [Fact]
+        public void TwoCarsFromTheSelector_OpenASecondWindowThatFollows()
+        {
+            Ui.Store("Startupdir-RF2", Ui.Sample);
+            CarStat_2.CarStat2 w = Ui.NewWindow();
+            List<string> messages = Ui.Answering(DialogResult.OK, () =>
+            {
+                Ui.Call(w, "openVehicleSelectorToolStripMenuItem_Click", null, EventArgs.Empty);
+                Choose((VehSelector)Ui.Get(w, "selecta"), "btnOk");
+            });
+            Assert.Contains("multi-car mode", Assert.Single(messages));
+            Ui.Run(() =>
+            {
+                CarStat_2.CarStat2 second = Assert.Single((List<CarStat_2.CarStat2>)Ui.Get(w, "instances"));
+                Assert.Equal("CarStat 2.3 - SampleGT_A.veh", w.Text);
+                Assert.Equal("CarStat 2.3 - SampleGT_B.veh", second.Text);
+                Assert.Equal("1180.0 kg", Ui.Label(second, "lblWeight"));
+                Assert.False(second.getCheckCompounds3.GetItemChecked(1));
+                w.getCheckCompounds3.SetItemChecked(1, true);
+                w.getCheckCompounds3.SelectedIndex = 1;
+                Assert.True(second.getCheckCompounds3.GetItemChecked(1));
+                Assert.Equal(2, second.getZedTire.GraphPane.CurveList.Count);
+            });
+        }
+
+        [Fact]
+        public void AboutHelpAndOptions_OpenWithTheirTexts()
+        {
+            CarStat_2.CarStat2 w = Ui.NewWindow();
+            Ui.Run(() =>
+            {
+                w.aboutToolStripMenuItem.PerformClick();
+                w.helpToolStripMenuItem1.PerformClick();
+                w.optionsToolStripMenuItem.PerformClick();
+                Assert.Equal("Version 2.3", ((Label)Ui.Get(Application.OpenForms.OfType<About>().Single(), "lblVersion")).Text);
+                Assert.Contains("Setup Manager", ((TextBox)Ui.Get(Application.OpenForms.OfType<CarStat_2.Windows.Help>().Single(), "tbHelp")).Text);
+                CheckBox only = (CheckBox)Ui.Get(Application.OpenForms.OfType<OptionsMenu>().Single(), "chkOnlyNonEncrypted");
+                Assert.Equal(!RegistryFunctions.LoadReadEncrytedFiles(), only.Checked);
+            });
+        }
+
+        [Theory]
+        [InlineData(true, "encrypted data")]
+        [InlineData(false, null)]
+        public void OnlyNonEncryptedOption_RefusesTheEncryptedCar(bool only, string message)
+        {
+            Ui.Store("ReadEncrypted", null);
+            CarStat_2.CarStat2 w = Ui.NewWindow();
+            Ui.Run(() =>
+            {
+                w.optionsToolStripMenuItem.PerformClick();
+                CheckBox box = (CheckBox)Ui.Get(Application.OpenForms.OfType<OptionsMenu>().Single(), "chkOnlyNonEncrypted");
+                box.Checked = !only;
+                box.Checked = only;
+            });
+            List<string> messages = Ui.Load(w, Path.Combine(Ui.CarFolder, "SampleGT_B_Enc.veh"), Mas);
+            if (message == null) Assert.Empty(messages);
+            else Assert.Contains(message, Assert.Single(messages));
+            Ui.Run(() => Assert.Equal(only ? "CarStat 2.3" : "CarStat 2.3 - SampleGT_B_Enc.veh", w.Text));
+        }
+    }
+}
