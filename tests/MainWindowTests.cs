@@ -49,7 +49,42 @@ namespace CarStat2.Tests
                 Assert.NotEmpty(Curves(w.getZedTire));
                 Assert.Equal(new object[] { "Soft", "Hard" }, w.getCheckCompounds1.Items.Cast<object>());
                 Assert.Contains(w.tabSetupControl.Controls.OfType<SetupRow>(), r => r.Caption == "Gear 6");
+                Assert.Equal("1.35", Ui.Label(w, "lblFuelConsumtion"));
+                Assert.True(w.label67.Right <= w.lblFuelConsumtion.Left);
             });
+        }
+
+        [Fact]
+        public void CarsAndTyreFileInARow_OpenInTheSameWindow()
+        {
+            using (Ui.TempCopy tmp = new Ui.TempCopy(Ui.CarFolder))
+            {
+                string carC = Path.Combine(tmp.Path, "SampleGT_C.veh");
+                File.WriteAllText(carC, File.ReadAllText(CarA).Replace("Sample Racing", "Other Racing"));
+                CarStat_2.CarStat2 w = Ui.NewWindow();
+                foreach (string car in new[] { CarA, carC })
+                {
+                    Assert.Empty(Ui.Answering(DialogResult.OK, () => Ui.Call(w, "openVEHicleFileToolStripMenuItem_Click", null, EventArgs.Empty), car));
+                    Ui.Run(() =>
+                    {
+                        Assert.Equal("CarStat 2.3 - " + Path.GetFileName(car), w.Text);
+                        Assert.Equal(car == CarA ? "Sample Racing" : "Other Racing", Ui.Label(w, "lblTeam"));
+                        w.checkShowUpgrades.Checked = true;
+                    });
+                }
+                Assert.Empty(Ui.Answering(DialogResult.OK, () => Ui.Call(w, "openTBCFileToolStripMenuItem_Click", null, EventArgs.Empty), Path.Combine(tmp.Path, "SampleGT.tbc")));
+                Ui.Run(() =>
+                {
+                    // As a tyre file on a fresh start: no title, figures, setup rows or upgrades of the car before
+                    Assert.Equal("CarStat 2.3", w.Text);
+                    Assert.Equal(new[] { "", "", "" }, new[] { Ui.Label(w, "lblWeight"), Ui.Label(w, "lblPower"), Ui.Label(w, "lblFuelConsumtion") });
+                    Assert.Empty(w.tabSetupControl.Controls.OfType<SetupRow>());
+                    Assert.False(w.grpUpgrades.Visible);
+                    Assert.True(w.chkWedge.Enabled);
+                    Assert.Equal(3, w.tabs.SelectedIndex);
+                    Assert.Equal(new object[] { "Soft", "Hard" }, w.getCheckCompounds1.Items.Cast<object>());
+                });
+            }
         }
 
         [Fact]
@@ -81,6 +116,48 @@ namespace CarStat2.Tests
                 Assert.False(w.getZedEngine.Visible);
                 w.tabs.SelectedIndex = 2;
                 Assert.False(w.getZedFrontBrakes.Visible);
+            });
+        }
+
+        [Fact]
+        public void TyreFileAlone_CompoundListsAndUnitsRedrawTheTyreGraphs()
+        {
+            Ui.Store(Metric);
+            CarStat_2.CarStat2 w = Ui.NewWindow();
+            Ui.Answering(DialogResult.OK, () => Ui.Call(w, "openTBCFileToolStripMenuItem_Click", null, EventArgs.Empty), Path.Combine(Ui.CarFolder, "SampleGT.tbc"));
+            Assert.Empty(Ui.Answering(DialogResult.OK, () =>
+            {
+                w.getCheckCompounds3.SetItemChecked(1, true);
+                w.getCheckCompounds3.SelectedIndex = 1;
+                w.menuTemp.PerformClick();
+            }));
+            Ui.Run(() =>
+            {
+                Assert.Equal(new[] { "Soft", "Hard" }, Curves(w.getZedTire));
+                Assert.EndsWith("°F", Ui.Label(w, "lblTireStartTemp"));
+                Assert.Equal("", Ui.Label(w, "lblPower"));
+            });
+        }
+
+        [Fact]
+        public void CustomTemperature_AddsItsCurveOnlyWhenItIsANumber()
+        {
+            CarStat_2.CarStat2 w = Ui.Open(CarA);
+            // Three curves 10, 20 and 30 °C above the threshold (Soft 105 °C), and 150 °C
+            Ui.Run(() =>
+            {
+                w.txtCustomTemp.Text = "150";
+                Assert.Equal(4, w.getZedTireThermalDeg2.GraphPane.CurveList.Count);
+            });
+            Assert.Empty(Ui.Answering(DialogResult.Cancel, () =>
+            {
+                w.txtCustomTemp.Text = "9x";
+                w.getCheckCompounds6.SelectedIndex = 1;
+            }));
+            Ui.Run(() =>
+            {
+                Assert.Equal("CarStat 2.3 - SampleGT_A.veh", w.Text);
+                Assert.Equal(new[] { "130 °C", "140 °C", "150 °C" }, Curves(w.getZedTireThermalDeg2));
             });
         }
 
@@ -244,6 +321,25 @@ namespace CarStat2.Tests
             });
             if (total == null) Assert.Contains("amount of fuel", Assert.Single(messages));
             else Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void PitStopSimulation_LeavesOutOptionsThatAreNotEnabled()
+        {
+            CarStat_2.CarStat2 w = Ui.Open(CarA);
+            Ui.Run(() =>
+            {
+                w.tabs.SelectedIndex = 4;
+                w.chkPitStopManualOverwrite.Checked = true;
+                w.chkWedge.Checked = true;
+                w.chkTrackbar.Checked = true;
+                w.chkPitStopManualOverwrite.Checked = false;
+                w.txtAmountFuel.Text = "0";
+                w.btnSimulatePitstop.PerformClick();
+                // Wedge and track bar are off in [PITMENU]: preparation alone
+                Assert.False(w.chkWedge.Enabled);
+                Assert.Equal("5 secs", w.lblPitResultTotal.Text);
+            });
         }
     }
 }

@@ -202,6 +202,33 @@ namespace CarStat2.Tests
         }
 
         [Fact]
+        public void DroppedSvmFiles_AreCopiedIntoTheChosenTrack()
+        {
+            using (Manager m = new Manager())
+            {
+                Directory.CreateDirectory(Path.Combine(m.Settings, "OtherTrack"));
+                string[] files = new[] { "Sample_Quali.svm", "Sample_Race.svm", "notes.txt" }.Select(f => Path.Combine(m.Settings, "SampleTrack", f)).ToArray();
+                // As Mono hands a drop: "FileName" as one plain string, FileDrop with every file
+                DataObject drop = new DataObject();
+                drop.SetData("FileName", files[0]);
+                drop.SetData(DataFormats.FileDrop, files);
+                Ui.Run(() =>
+                {
+                    DragEventArgs e = new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+                    Ui.Call(m.Form, "dragEnter", m.Form, e);
+                    Assert.Equal(DragDropEffects.Copy, e.Effect);
+                    Ui.Call(m.Form, "dragAndDrop", m.Form, e);
+                    MoveSetupDialog dialog = Application.OpenForms.OfType<MoveSetupDialog>().Single();
+                    Assert.Equal("Copy Setups", dialog.Text);
+                    ((ListBox)Ui.Get(dialog, "lstFolders")).SelectedItem = "OtherTrack";
+                    Button(dialog, "btnOk").PerformClick();
+                });
+                Assert.Equal(new[] { "Sample_Quali.svm", "Sample_Race.svm" }, Directory.GetFiles(Path.Combine(m.Settings, "OtherTrack")).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.True(File.Exists(files[0]));
+            }
+        }
+
+        [Fact]
         public void RenameSetup_RefusesEmptyAndExistingNames()
         {
             using (Manager m = new Manager())
@@ -246,6 +273,7 @@ namespace CarStat2.Tests
                 {
                     Button(m.Form, "btnClearEmptyFolder").PerformClick();
                     Button(m.Form, "btnClearRecieve").PerformClick();
+                    Assert.Equal(new[] { "Sample_Quali" }, m.Names);
                 });
                 Assert.False(File.Exists(Path.Combine(m.Settings, "SampleTrack/Sample_Race.svm")));
                 Assert.Equal(new[] { "SampleTrack" }, Directory.GetDirectories(m.Settings).Select(Path.GetFileName));

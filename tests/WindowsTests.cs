@@ -17,14 +17,14 @@ namespace CarStat2.Tests
     {
         static readonly string Mas = Path.Combine(Ui.CarFolder, "SampleGT_B.mas");
 
-        // Ticks the first two cars of the sample mod (A loose, B in the MAS) and presses the button
-        static void Choose(VehSelector selector, string button)
+        // Ticks car A (loose) and car B (in the MAS; 2 is B_Enc) of the sample mod and presses the button
+        static void Choose(VehSelector selector, string button, int second = 1)
         {
             TreeView tree = (TreeView)Ui.Get(selector, "treeVehicles");
             Assert.Equal("SampleGT", tree.Nodes.Cast<TreeNode>().Single().Text);
             Assert.Equal(new[] { "SampleGT_A.veh", "SampleGT_B.veh", "SampleGT_B_Enc.veh" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             tree.Nodes[0].Nodes[0].Checked = true;
-            tree.Nodes[0].Nodes[1].Checked = true;
+            tree.Nodes[0].Nodes[second].Checked = true;
             ((Button)Ui.Get(selector, button)).PerformClick();
         }
 
@@ -69,6 +69,30 @@ namespace CarStat2.Tests
                 w.getCheckCompounds3.SelectedIndex = 1;
                 Assert.True(second.getCheckCompounds3.GetItemChecked(1));
                 Assert.Equal(2, second.getZedTire.GraphPane.CurveList.Count);
+                // A check changed on the selected row, as a click on it raises the handler
+                w.getCheckCompounds3.SetItemChecked(1, false);
+                Ui.Call(w, "CheckCompounds3_SelectedIndexChanged", w.getCheckCompounds3, EventArgs.Empty);
+                Assert.Single(second.getZedTire.GraphPane.CurveList);
+            });
+        }
+
+        [Fact]
+        public void EncryptedCarFromTheSelector_GetsItsMessageAndTheOthersOpen()
+        {
+            Ui.Store("Startupdir-RF2", Ui.Sample, "ReadEncrypted", "False");
+            CarStat_2.CarStat2 w = Ui.NewWindow();
+            List<string> messages = Ui.Answering(DialogResult.OK, () =>
+            {
+                Ui.Call(w, "openVehicleSelectorToolStripMenuItem_Click", null, EventArgs.Empty);
+                Choose((VehSelector)Ui.Get(w, "selecta"), "btnOk", 2);
+            });
+            Assert.Contains(messages, m => m.Contains("encrypted data"));
+            Assert.DoesNotContain(messages, m => m.Contains("Filler"));
+            Ui.Run(() =>
+            {
+                Assert.Empty((List<CarStat_2.CarStat2>)Ui.Get(w, "instances"));
+                Assert.Equal("CarStat 2.3 - SampleGT_A.veh", w.Text);
+                Assert.Equal("1250.0 kg", Ui.Label(w, "lblWeight"));
             });
         }
 
@@ -82,7 +106,9 @@ namespace CarStat2.Tests
                 w.helpToolStripMenuItem1.PerformClick();
                 w.optionsToolStripMenuItem.PerformClick();
                 Assert.Equal("Version 2.3", ((Label)Ui.Get(Application.OpenForms.OfType<About>().Single(), "lblVersion")).Text);
-                Assert.Contains("Setup Manager", ((TextBox)Ui.Get(Application.OpenForms.OfType<CarStat_2.Windows.Help>().Single(), "tbHelp")).Text);
+                string help = ((TextBox)Ui.Get(Application.OpenForms.OfType<CarStat_2.Windows.Help>().Single(), "tbHelp")).Text;
+                Assert.Contains("Setup Manager", help);
+                Assert.Contains("press OK to open them", help);
                 CheckBox only = (CheckBox)Ui.Get(Application.OpenForms.OfType<OptionsMenu>().Single(), "chkOnlyNonEncrypted");
                 Assert.Equal(!RegistryFunctions.LoadReadEncrytedFiles(), only.Checked);
             });

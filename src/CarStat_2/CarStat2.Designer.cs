@@ -1677,7 +1677,7 @@ namespace CarStat_2
             // lblFuelConsumtion
             // 
             this.lblFuelConsumtion.AutoSize = true;
-            this.lblFuelConsumtion.Location = new System.Drawing.Point(136, 356);
+            this.lblFuelConsumtion.Location = new System.Drawing.Point(148, 356);
             this.lblFuelConsumtion.Name = "lblFuelConsumtion";
             // 
             // label68

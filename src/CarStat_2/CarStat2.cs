@@ -389,20 +389,37 @@ namespace CarStat_2 {
                 }
                 fillView(newfile);
             } catch (FileNotFoundException) {
-                MessageBox.Show("Sorry, this car has encrypted data, can't read it.\n\nUncheck the 'Only open non-encrypted files'-option in the Settings-menu...", "Encrypted file", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                showLoadMessage("Sorry, this car has encrypted data, can't read it.\n\nUncheck the 'Only open non-encrypted files'-option in the Settings-menu...", "Encrypted file");
                 makevisible(false, false);
             }
             catch (Exception ex) {
-                MessageBox.Show("Error while loading files:\n" + ex.Message + "\n" + ex.StackTrace, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                showLoadMessage("Error while loading files:\n" + ex.Message + "\n" + ex.StackTrace, "Warning");
                 makevisible(false, false);
             }
             init = false;
+        }
+
+        /// <summary>
+        /// A car of the multi-car mode loads on a worker thread; its message is shown on the
+        /// master's thread, as a box of another thread disables the master while it builds.
+        /// </summary>
+        private void showLoadMessage(string text, string caption) {
+            if (master != null && master.InvokeRequired) {
+                master.BeginInvoke((Action)(() => MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information)));
+            } else {
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         private void fillView(bool newfile) {
             // Tyrelocation is null until a load succeeds, so this value also guards redrawView
             // against drawing an empty form.
             if (data.Tyrelocation == null) { return; } //stops filling the form when the file isn't loaded properly, which causes excessive errors
+            // A tyre file opened alone has no car: only its graphs and labels are drawn.
+            if (data.VEHlocation == null) {
+                fillTireView();
+                return;
+            }
             if (newfile) {
                 this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor + " - " + Path.GetFileName(data.VEHlocation);
                 compounds();
@@ -461,6 +478,15 @@ namespace CarStat_2 {
                     MessageBox.Show("Error while rendering data.\n" + ex.Message + "\n\n" + ex.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
+        }
+
+        private void fillTireView() {
+            graphs.TireWearGraphs();
+            graphs.TireThermalDegGraph1();
+            graphs.TireThermalDegGraph2();
+            graphs.TireTempGraph();
+            graphs.WearheatGraph();
+            labels.setTireLabels();
         }
 
         internal void redrawView() {
@@ -615,6 +641,26 @@ namespace CarStat_2 {
             }
         }
 
+        /// <summary>
+        /// Empties what a car opened before left on the tabs, as a fresh window has it: the figures
+        /// (the lbl labels), the setup rows and the pit stop options and result.
+        /// </summary>
+        private void clearCarView() {
+            foreach (TabPage page in tabs.TabPages) {
+                foreach (Control control in page.Controls) {
+                    if (control is Label && control.Name.StartsWith("lbl") && control != lblTurbo && control != lblConcurrent2) {
+                        control.Text = "";
+                    }
+                }
+            }
+            setupCreator.clear();
+            foreach (Control option in groupBox5.Controls) {
+                option.Enabled = true;
+            }
+            dropChangeTires.Items.Clear();
+            grpPitResult.Visible = false;
+        }
+
         private void pitstopSimOptions(bool overwrite) {
             // If the "pitmenu" section is missing, pitEntry stays null and getProperty is called
             // with null.
@@ -670,7 +716,8 @@ namespace CarStat_2 {
         /// <summary>
         /// Works out the stop from the [PITMENU] times: preparation, then fuelling and the tyre change
         /// side by side when both concurrent flags are 1 and one after the other when not, damage and
-        /// driver swap likewise by their own flags, and every ticked adjustment after that.
+        /// driver swap likewise by their own flags, and every ticked adjustment after that; an option
+        /// that is not enabled adds no time.
         /// </summary>
         private void btnSimulatePitstop_Click(object sender, EventArgs e) {
             double fuel;
@@ -683,15 +730,15 @@ namespace CarStat_2 {
             double fuelTime = fuel > 0 ? getPitTime(pit, "FuelTime", 2) + fuel / getPitTime(pit, "FuelTime", 0) + getPitTime(pit, "FuelTime", 3) : 0;
             int tires = dropChangeTires.SelectedItem == null ? 0 : int.Parse(dropChangeTires.SelectedItem.ToString());
             double tireTime = tires == 0 ? 0 : getPitTime(pit, "TireTime", tires > 2 ? 1 : 0);
-            double damageTime = (chkAeroDamage.Checked ? getPitTime(pit, "DamageTime", 0) : 0) + (chkSuspDamage.Checked ? getPitTime(pit, "DamageTime", 2) : 0);
-            double driverTime = chkDriverswap.Checked ? getPitTime(pit, "DriverTime", 0) : 0;
-            double adjustments = (chkFrontWing.Checked ? getPitTime(pit, "FrontWingTime", 0) : 0)
-                + (chkRearWing.Checked ? getPitTime(pit, "RearWingTime", 0) : 0)
-                + (chkRadiatorTap.Checked ? getPitTime(pit, "RadiatorTime", 0) : 0)
-                + (chkWedge.Checked ? getPitTime(pit, "WedgeTime", 0) : 0)
-                + (chkTrackbar.Checked ? getPitTime(pit, "TrackBarTime", 0) : 0)
-                + (chkTirePressure.Checked ? getPitTime(pit, "PressureTime", 0) : 0)
-                + (chkSpringRubber.Checked ? getPitTime(pit, "SpringRubberTime", 0) : 0);
+            double damageTime = (chkAeroDamage.Checked && chkAeroDamage.Enabled ? getPitTime(pit, "DamageTime", 0) : 0) + (chkSuspDamage.Checked && chkSuspDamage.Enabled ? getPitTime(pit, "DamageTime", 2) : 0);
+            double driverTime = chkDriverswap.Checked && chkDriverswap.Enabled ? getPitTime(pit, "DriverTime", 0) : 0;
+            double adjustments = (chkFrontWing.Checked && chkFrontWing.Enabled ? getPitTime(pit, "FrontWingTime", 0) : 0)
+                + (chkRearWing.Checked && chkRearWing.Enabled ? getPitTime(pit, "RearWingTime", 0) : 0)
+                + (chkRadiatorTap.Checked && chkRadiatorTap.Enabled ? getPitTime(pit, "RadiatorTime", 0) : 0)
+                + (chkWedge.Checked && chkWedge.Enabled ? getPitTime(pit, "WedgeTime", 0) : 0)
+                + (chkTrackbar.Checked && chkTrackbar.Enabled ? getPitTime(pit, "TrackBarTime", 0) : 0)
+                + (chkTirePressure.Checked && chkTirePressure.Enabled ? getPitTime(pit, "PressureTime", 0) : 0)
+                + (chkSpringRubber.Checked && chkSpringRubber.Enabled ? getPitTime(pit, "SpringRubberTime", 0) : 0);
             double service = getPitTime(pit, "FuelTime", 4) == 1 && getPitTime(pit, "TireTime", 3) == 1 ? Math.Max(fuelTime, tireTime) : fuelTime + tireTime;
             service = getPitTime(pit, "DamageTime", 3) == 1 ? Math.Max(service, damageTime) : service + damageTime;
             service = getPitTime(pit, "DriverTime", 3) == 1 ? Math.Max(service, driverTime) : service + driverTime;
@@ -774,6 +821,7 @@ namespace CarStat_2 {
         private void openTBCFileToolStripMenuItem_Click(Object sender, EventArgs e) {
             if (caricon.Image != null) {
                 caricon.Image.Dispose();
+                caricon.Image = null;
             }
             data.Reset();
             OpenFileDialog dialog = new OpenFileDialog();
@@ -785,15 +833,14 @@ namespace CarStat_2 {
                 DataReader dataReader = new DataReader(data, getOnlyNonEncrypted);
                 dataReader.readTireFile(true);
                 // The graphs are shown before they are drawn; a ZedGraphControl drawn while
-                // hidden stays blank under Mono.
+                // hidden stays blank under Mono. A car opened before is hidden first.
+                this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor;
+                checkShowUpgrades.Checked = false;
+                makevisible(false, false);
+                clearCarView();
                 makevisible(true, true);
                 compounds();
-                graphs.TireWearGraphs();
-                graphs.TireThermalDegGraph1();
-                graphs.TireThermalDegGraph2();
-                graphs.TireTempGraph();
-                graphs.WearheatGraph();
-                labels.setTireLabels();
+                fillTireView();
                 // Tab index 3 is taken to be the tyre tab; this depends on the designer's tab
                 // order.
                 this.tabs.SelectedIndex = 3;
@@ -816,6 +863,7 @@ namespace CarStat_2 {
         private void openVEHicleFileToolStripMenuItem_Click(Object sender, EventArgs e) {
             if (caricon.Image != null) {
                 caricon.Image.Dispose();
+                caricon.Image = null;
             }
             data.Reset();
             this.OpenvehFile();
@@ -853,6 +901,7 @@ namespace CarStat_2 {
                 this.Cursor = Cursors.WaitCursor;
                 if (caricon.Image != null) {
                     caricon.Image.Dispose();
+                    caricon.Image = null;
                 }
                 data.Reset();
                 data.VEHlocation = selecta.getCheckedVehicles()[0].Locatie;
@@ -898,6 +947,10 @@ namespace CarStat_2 {
                 }
                 int count = 1;
                 foreach (CarStat2 instance in instanceList) {
+                    // A car that failed to load (its Tyrelocation stays null) gets no window.
+                    if (instance.getCarData.Tyrelocation == null) {
+                        continue;
+                    }
                     // Count starts at 1 so the secondary windows take screen positions after this
                     // one at (0, 0).
                     Point windowLocation = MiscFunctions.getLocation(count, instanceList.Count);
@@ -968,9 +1021,9 @@ namespace CarStat_2 {
         }
 
         private void CheckCompounds1_SelectedIndexChanged(object sender, EventArgs e) {
-            // Changes in compound list 1 are copied by index to every secondary window. If a
-            // window has fewer compounds, that raises ArgumentOutOfRangeException, which here
-            // means the cars come from different mods.
+            // Changes in compound list 1 are copied by index to every secondary window, which
+            // then redraws. If a window has fewer compounds, that raises
+            // ArgumentOutOfRangeException, which here means the cars come from different mods.
             if (!init) {
                 fillView(false);
                 try {
@@ -979,7 +1032,7 @@ namespace CarStat_2 {
                             item.CheckCompounds1.SetItemChecked(i, CheckCompounds1.GetItemChecked(i));
                         }
                         item.CheckCompounds1.SetSelected(CheckCompounds1.SelectedIndex, true);
-                        item.CheckCompounds1.Refresh();
+                        item.redrawView();
                     }
                 } catch (ArgumentOutOfRangeException) {
                     MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
@@ -998,7 +1051,7 @@ namespace CarStat_2 {
                             item.CheckCompounds2.SetItemChecked(i, CheckCompounds2.GetItemChecked(i));
                         }
                         item.CheckCompounds2.SetSelected(CheckCompounds2.SelectedIndex, true);
-                        item.CheckCompounds2.Refresh();
+                        item.redrawView();
                     }
                 } catch (ArgumentOutOfRangeException) {
                     MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
@@ -1034,7 +1087,7 @@ namespace CarStat_2 {
                             itemList(item).SetItemChecked(i, list.GetItemChecked(i));
                         }
                         itemList(item).SetSelected(list.SelectedIndex, true);
-                        itemList(item).Refresh();
+                        item.redrawView();
                     }
                 } catch (ArgumentOutOfRangeException) {
                     MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
@@ -1068,11 +1121,7 @@ namespace CarStat_2 {
             if (data.Tyrelocation == null) {
                 return;
             }
-            // Text that is no number yet (while typing) leaves the graph as it was.
-            try {
-                graphs.TireThermalDegGraph2();
-            } catch (FormatException) {
-            }
+            graphs.TireThermalDegGraph2();
         }
 
         private void chkPitStopManualOverwrite_CheckedChanged(object sender, EventArgs e) {

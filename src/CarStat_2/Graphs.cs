@@ -302,13 +302,14 @@ namespace CarStat_2
 
                 Form.setLabelText("lblInvalidTemp", "");
                 // A custom temperature is only added when it is above the threshold; a value at or
-                // below it would give a zero or negative divisor. Text that is not a number makes
-                // double.Parse throw, and that exception is passed on.
-                if (Form.getTextboxText("txtCustomTemp") != "")
+                // below it would give a zero or negative divisor. Text that is not a number adds
+                // no curve.
+                double custom;
+                if (double.TryParse(Form.getTextboxText("txtCustomTemp"), out custom))
                 {
-                    if (double.Parse(Form.getTextboxText("txtCustomTemp")) > temp)
+                    if (custom > temp)
                     {
-                        temps.Add(double.Parse(Form.getTextboxText("txtCustomTemp")) - temp);
+                        temps.Add(custom - temp);
                     }
                     else
                     {

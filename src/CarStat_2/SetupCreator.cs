@@ -25,10 +25,9 @@ namespace CarStat_2
         }
 
         /// <summary>
-        /// Replaces the rows with those of the loaded car, all on their default setting: the HDV
-        /// and engine ranges, the gears and final drive, the brake bias and the compounds.
+        /// Takes every row off the setup tab.
         /// </summary>
-        public void build()
+        public void clear()
         {
             foreach (SetupRow row in rows)
             {
@@ -36,6 +35,15 @@ namespace CarStat_2
                 row.Dispose();
             }
             rows.Clear();
+        }
+
+        /// <summary>
+        /// Replaces the rows with those of the loaded car, all on their default setting: the HDV
+        /// and engine ranges, the gears and final drive, the brake bias and the compounds.
+        /// </summary>
+        public void build()
+        {
+            clear();
 
             CarData data = Form.getCarData;
             Gearing gearing = data.Gearing;

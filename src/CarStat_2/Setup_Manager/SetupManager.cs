@@ -180,8 +180,8 @@ namespace CarStat_2.Setup_Manager
         /// <returns></returns>
         private string[] GetFileNames(DragEventArgs e)
         {
-            // The "FileName" format can be missing, which gives null.
-            var files = (string[])e.Data.GetData("FileName");
+            // The dropped files, or null when no files are dropped.
+            var files = (string[])e.Data.GetData(DataFormats.FileDrop);
 
             if (files == null) return null;
 
@@ -345,9 +345,9 @@ namespace CarStat_2.Setup_Manager
             if (YesNo == DialogResult.Yes)
             {
                 string deleteFolderLoc = Path.Combine(setupFolder, @"Received");
-                // Removes the Received folder and everything under it. The table is not reloaded
-                // here, so its rows stay until Refresh.
+                // Removes the Received folder and everything under it, and its rows from the table.
                 if (Directory.Exists(deleteFolderLoc)) Directory.Delete(deleteFolderLoc, true);
+                reloadTheTable();
             }
         }
         #endregion

@@ -20,7 +20,7 @@ namespace CarStat_2.Windows
             tbHelp.Text =
                 "Opening a car\r\n" +
                 "- File > Open vehicle file (.veh): choose the car's .veh file. The rest of the car's files are read from its folder.\r\n" +
-                "- File > Open vehicle selector: it lists the cars of your rFactor 2 install. Check one or more cars and close the selector to open them. " +
+                "- File > Open vehicle selector: it lists the cars of your rFactor 2 install. Check one or more cars and press OK to open them. " +
                 "More cars open one window each, all controlled from the top left one.\r\n" +
                 "- File > Open tyre file (.tbc): choose a tyre file to see only its compounds on the Tyres tab.\r\n" +
                 "Cars with encrypted files are read only when 'Only open non-encrypted files' is unchecked in Settings > Options. " +
