@@ -1021,42 +1021,14 @@ namespace CarStat_2 {
         }
 
         private void CheckCompounds1_SelectedIndexChanged(object sender, EventArgs e) {
-            // Changes in compound list 1 are copied by index to every secondary window, which
-            // then redraws. If a window has fewer compounds, that raises
-            // ArgumentOutOfRangeException, which here means the cars come from different mods.
-            if (!init) {
-                fillView(false);
-                try {
-                    foreach (CarStat2 item in instances) {
-                        for (int i = 0; i < CheckCompounds1.Items.Count; i++) {
-                            item.CheckCompounds1.SetItemChecked(i, CheckCompounds1.GetItemChecked(i));
-                        }
-                        item.CheckCompounds1.SetSelected(CheckCompounds1.SelectedIndex, true);
-                        item.redrawView();
-                    }
-                } catch (ArgumentOutOfRangeException) {
-                    MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
-                }
-            }
-
+            copyCompoundChecks(CheckCompounds1, item => item.CheckCompounds1);
         }
 
         private void CheckCompounds2_SelectedIndexChanged(object sender, EventArgs e) {
             if (!init) {
                 labels.setTireLabels();
-                fillView(false);
-                try {
-                    foreach (CarStat2 item in instances) {
-                        for (int i = 0; i < CheckCompounds2.Items.Count; i++) {
-                            item.CheckCompounds2.SetItemChecked(i, CheckCompounds2.GetItemChecked(i));
-                        }
-                        item.CheckCompounds2.SetSelected(CheckCompounds2.SelectedIndex, true);
-                        item.redrawView();
-                    }
-                } catch (ArgumentOutOfRangeException) {
-                    MessageBox.Show("Error while trying to read multiple vehicles.\n\nOnly open the vehicle files from the same mod!");
-                }
             }
+            copyCompoundChecks(CheckCompounds2, item => item.CheckCompounds2);
         }
 
         private void CheckCompounds3_SelectedIndexChanged(object sender, EventArgs e) {
@@ -1076,7 +1048,9 @@ namespace CarStat_2 {
         }
 
         /// <summary>
-        /// Redraws and copies the list's checks by index to every secondary window, as lists 1 and 2 do.
+        /// Redraws and copies the list's checks by index to every secondary window, which then
+        /// redraws once. If a window has fewer compounds, that raises ArgumentOutOfRangeException,
+        /// which here means the cars come from different mods.
         /// </summary>
         private void copyCompoundChecks(CheckedListBox list, Func<CarStat2, CheckedListBox> itemList) {
             if (!init) {
@@ -1086,7 +1060,11 @@ namespace CarStat_2 {
                         for (int i = 0; i < list.Items.Count; i++) {
                             itemList(item).SetItemChecked(i, list.GetItemChecked(i));
                         }
+                        // The selection is copied with the window's own handler skipped, as it
+                        // redraws right after.
+                        item.init = true;
                         itemList(item).SetSelected(list.SelectedIndex, true);
+                        item.init = false;
                         item.redrawView();
                     }
                 } catch (ArgumentOutOfRangeException) {
