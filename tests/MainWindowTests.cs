@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using CarStat_2;
@@ -239,6 +240,51 @@ namespace CarStat2.Tests
                 Assert.Contains("HDV file not found", Assert.Single(Ui.Load(w, Path.Combine(folder, "X.veh"))));
                 Ui.Run(() => Assert.Equal("CarStat 2.3", w.Text));
             }
+        }
+
+        // The last case packs a tyre file that reads as encrypted into a .mas beside the car.
+        [Theory]
+        [InlineData("SampleGT_A.hdv", "Normal=SampleGT_A_Engine", "Normal=NoSuchEngine", "Engine file not found")]
+        [InlineData("SampleGT_A.hdv", "TireBrand=SampleGT", "TireBrand=NoSuchTyre", "Tyre file not found")]
+        [InlineData("SampleGT.tbc", "SampleGT_Hard_R.tgm", "SampleGT_Enc_R.tgm", "encrypted data")]
+        public void CarStoppingAtOneOfItsFiles_LeavesNoCarForLaterRedraws(string file, string line, string changed, string message)
+        {
+            using (Ui.TempCopy tmp = new Ui.TempCopy(Ui.CarFolder))
+            {
+                File.WriteAllText(Path.Combine(tmp.Path, file), File.ReadAllText(Path.Combine(tmp.Path, file)).Replace(line, changed));
+                using (ZipArchive mas = new ZipArchive(File.Create(Path.Combine(tmp.Path, "SampleGT_Enc.mas")), ZipArchiveMode.Create))
+                using (Stream tgm = mas.CreateEntry("SampleGT_Enc_R.tgm").Open())
+                    tgm.Write(new byte[] { 0xFB, 0xFC, 0x0A }, 0, 3);
+                Ui.Store("ReadEncrypted", "False");
+                CarStat_2.CarStat2 w = Ui.Open(CarA);
+                Assert.Contains(message, Assert.Single(Ui.Load(w, Path.Combine(tmp.Path, "SampleGT_A.veh"))));
+                Assert.Empty(Ui.Answering(DialogResult.OK, () => w.menuTemp.PerformClick()));
+                Ui.Run(() =>
+                {
+                    Assert.Null(w.getCarData.Tyrelocation);
+                    Assert.Equal(new[] { "CarStat 2.3", "" }, new[] { w.Text, Ui.Label(w, "lblWeight") });
+                });
+            }
+        }
+
+        [Fact]
+        public void TyreFileAlone_EngineOptionsAndPitStopChangeNothing()
+        {
+            CarStat_2.CarStat2 w = Ui.NewWindow();
+            Ui.Answering(DialogResult.OK, () => Ui.Call(w, "openTBCFileToolStripMenuItem_Click", null, EventArgs.Empty), Path.Combine(Ui.CarFolder, "SampleGT.tbc"));
+            Assert.Empty(Ui.Answering(DialogResult.OK, () =>
+            {
+                w.getCheckEngineFriction.Checked = true;
+                w.tabs.SelectedIndex = 4;
+                w.chkPitStopManualOverwrite.Checked = true;
+                w.txtAmountFuel.Text = "40";
+                w.btnSimulatePitstop.PerformClick();
+            }));
+            Ui.Run(() =>
+            {
+                Assert.Empty(Curves(w.getZedEngine));
+                Assert.False(w.grpPitResult.Visible);
+            });
         }
 
         [Theory]

@@ -97,6 +97,34 @@ namespace CarStat2.Tests
         }
 
         [Fact]
+        public void CarFailingAfterItsTyreFile_GetsNoWindow()
+        {
+            using (Ui.TempCopy tmp = new Ui.TempCopy(Ui.Sample))
+            {
+                string folder = Path.Combine(tmp.Path, "Installed/Vehicles/SampleGT/1.00");
+                File.WriteAllText(Path.Combine(folder, "SampleGT_D.veh"), File.ReadAllText(Path.Combine(folder, "SampleGT_A.veh")).Replace("SampleGT_A", "SampleGT_D"));
+                File.WriteAllText(Path.Combine(folder, "SampleGT_D.hdv"), File.ReadAllText(Path.Combine(folder, "SampleGT_A.hdv")).Replace("Normal=SampleGT_A_Engine", "Normal=NoSuchEngine"));
+                Ui.Store("Startupdir-RF2", tmp.Path);
+                CarStat_2.CarStat2 w = Ui.NewWindow();
+                List<string> messages = Ui.Answering(DialogResult.Cancel, () =>
+                {
+                    Ui.Call(w, "openVehicleSelectorToolStripMenuItem_Click", null, EventArgs.Empty);
+                    VehSelector selector = (VehSelector)Ui.Get(w, "selecta");
+                    foreach (TreeNode car in ((TreeView)Ui.Get(selector, "treeVehicles")).Nodes[0].Nodes)
+                        car.Checked = car.Text == "SampleGT_A.veh" || car.Text == "SampleGT_D.veh";
+                    ((Button)Ui.Get(selector, "btnOk")).PerformClick();
+                });
+                Assert.Contains(messages, m => m.Contains("Engine file not found"));
+                Assert.DoesNotContain(messages, m => m.Contains("Filler"));
+                Ui.Run(() =>
+                {
+                    Assert.Empty((List<CarStat_2.CarStat2>)Ui.Get(w, "instances"));
+                    Assert.Equal("1250.0 kg", Ui.Label(w, "lblWeight"));
+                });
+            }
+        }
+
+        [Fact]
         public void AboutHelpAndOptions_OpenWithTheirTexts()
         {
             CarStat_2.CarStat2 w = Ui.NewWindow();

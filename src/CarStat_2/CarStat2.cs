@@ -370,13 +370,22 @@ namespace CarStat_2 {
                     }
                 }
                 // The tyre file is read in parallel with the engine and gear data. The Join must
-                // come before fillView, because the graphs read the tyre compounds.
-                Thread readTires = new Thread(dataReader.readTireFile);
+                // come before fillView, because the graphs read the tyre compounds, and before a
+                // failed load is reset, as the tyre reader sets Tyrelocation. Its exception is
+                // thrown here, as one on its own thread would end the program.
+                Exception tireError = null;
+                Thread readTires = new Thread(() => { try { dataReader.readTireFile(); } catch (Exception ex) { tireError = ex; } });
                 readTires.Name = "TireDataReader";
                 readTires.Start();
-                dataReader.readEngineFile();
-                dataReader.readGearRatios();
-                readTires.Join();
+                try {
+                    dataReader.readEngineFile();
+                    dataReader.readGearRatios();
+                } finally {
+                    readTires.Join();
+                }
+                if (tireError != null) {
+                    throw tireError;
+                }
                 // Only the master clears the read files. Child instances load in parallel and must
                 // not delete files that another instance may still be reading.
                 if(master == null) {
@@ -390,13 +399,24 @@ namespace CarStat_2 {
                 fillView(newfile);
             } catch (FileNotFoundException) {
                 showLoadMessage("Sorry, this car has encrypted data, can't read it.\n\nUncheck the 'Only open non-encrypted files'-option in the Settings-menu...", "Encrypted file");
-                makevisible(false, false);
+                unloadCar();
             }
             catch (Exception ex) {
                 showLoadMessage("Error while loading files:\n" + ex.Message + "\n" + ex.StackTrace, "Warning");
-                makevisible(false, false);
+                unloadCar();
             }
             init = false;
+        }
+
+        /// <summary>
+        /// A car whose loading stopped at one of its files leaves the window as a fresh start has it.
+        /// </summary>
+        private void unloadCar() {
+            data.Reset();
+            this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor;
+            checkShowUpgrades.Checked = false;
+            makevisible(false, false);
+            clearCarView();
         }
 
         /// <summary>
@@ -720,6 +740,9 @@ namespace CarStat_2 {
         /// that is not enabled adds no time.
         /// </summary>
         private void btnSimulatePitstop_Click(object sender, EventArgs e) {
+            if (data.VEHlocation == null) {
+                return;
+            }
             double fuel;
             if (!double.TryParse(txtAmountFuel.Text, out fuel)) {
                 MessageBox.Show("Please enter the amount of fuel as a number of liters.", "Pit stop simulation", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -947,7 +970,7 @@ namespace CarStat_2 {
                 }
                 int count = 1;
                 foreach (CarStat2 instance in instanceList) {
-                    // A car that failed to load (its Tyrelocation stays null) gets no window.
+                    // A car that failed to load (unloadCar leaves its Tyrelocation null) gets no window.
                     if (instance.getCarData.Tyrelocation == null) {
                         continue;
                     }
@@ -1087,7 +1110,7 @@ namespace CarStat_2 {
         private void engineOptions_Changed(object sender, EventArgs e) {
             cbFuelMixture.Enabled = chkEngineMixture.Checked;
             cbBoostMapping.Enabled = chkBoostMapping.Checked;
-            if (data.Tyrelocation == null) {
+            if (data.VEHlocation == null) {
                 return;
             }
             graphs.EngineGraph(false);
@@ -1103,6 +1126,9 @@ namespace CarStat_2 {
         }
 
         private void chkPitStopManualOverwrite_CheckedChanged(object sender, EventArgs e) {
+            if (data.VEHlocation == null) {
+                return;
+            }
             pitstopSimOptions(chkPitStopManualOverwrite.Checked);
         }
 

@@ -209,6 +209,8 @@ namespace CarStat_2.DataObjects
             data.TireCompounds.Clear();
 
             List<Thread> TyreDataReaderThreads = new List<Thread>();
+            // An exception of a compound thread would end the program; it is thrown here instead.
+            Exception compoundError = null;
 
             //Read [COMPOUND]'s
             for (int position = 0; position < data.TyreFile.Count; position++)
@@ -227,7 +229,8 @@ namespace CarStat_2.DataObjects
                     // One thread per compound reads that compound's TGM files; each thread writes
                     // only its own TireCompoundData, but all threads read the shared TyreFile
                     // list.
-                    ThreadStart TDRTS=new TireDataReader(data, position, TCD, onlyNonEncrypted, tempFolder).readData;
+                    TireDataReader reader = new TireDataReader(data, position, TCD, onlyNonEncrypted, tempFolder);
+                    ThreadStart TDRTS = () => { try { reader.readData(); } catch (Exception ex) { compoundError = ex; } };
                     Thread TDRT = new Thread(TDRTS);
                     TDRT.Name = "TireDataReading-"+TCD.Compound;
                     TDRT.Start();
@@ -243,6 +246,10 @@ namespace CarStat_2.DataObjects
             foreach (Thread TDRT in TyreDataReaderThreads)
             {
                 TDRT.Join();
+            }
+            if (compoundError != null)
+            {
+                throw compoundError;
             }
         }
         /// <summary>
