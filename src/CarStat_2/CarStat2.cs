@@ -399,24 +399,15 @@ namespace CarStat_2 {
                 fillView(newfile);
             } catch (FileNotFoundException) {
                 showLoadMessage("Sorry, this car has encrypted data, can't read it.\n\nUncheck the 'Only open non-encrypted files'-option in the Settings-menu...", "Encrypted file");
-                unloadCar();
+                data.Reset();
+                clearCarView();
             }
             catch (Exception ex) {
                 showLoadMessage("Error while loading files:\n" + ex.Message + "\n" + ex.StackTrace, "Warning");
-                unloadCar();
+                data.Reset();
+                clearCarView();
             }
             init = false;
-        }
-
-        /// <summary>
-        /// A car whose loading stopped at one of its files leaves the window as a fresh start has it.
-        /// </summary>
-        private void unloadCar() {
-            data.Reset();
-            this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor;
-            checkShowUpgrades.Checked = false;
-            makevisible(false, false);
-            clearCarView();
         }
 
         /// <summary>
@@ -662,10 +653,14 @@ namespace CarStat_2 {
         }
 
         /// <summary>
-        /// Empties what a car opened before left on the tabs, as a fresh window has it: the figures
-        /// (the lbl labels), the setup rows and the pit stop options and result.
+        /// Empties what a car opened before left in the window, as a fresh window has it: the title,
+        /// the upgrades, the tabs' contents, the figures (the lbl labels), the setup rows and the pit
+        /// stop options and result. A load that stops at one of the car's files also ends here.
         /// </summary>
         private void clearCarView() {
+            this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor;
+            checkShowUpgrades.Checked = false;
+            makevisible(false, false);
             foreach (TabPage page in tabs.TabPages) {
                 foreach (Control control in page.Controls) {
                     if (control is Label && control.Name.StartsWith("lbl") && control != lblTurbo && control != lblConcurrent2) {
@@ -857,9 +852,6 @@ namespace CarStat_2 {
                 dataReader.readTireFile(true);
                 // The graphs are shown before they are drawn; a ZedGraphControl drawn while
                 // hidden stays blank under Mono. A car opened before is hidden first.
-                this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor;
-                checkShowUpgrades.Checked = false;
-                makevisible(false, false);
                 clearCarView();
                 makevisible(true, true);
                 compounds();
@@ -970,7 +962,7 @@ namespace CarStat_2 {
                 }
                 int count = 1;
                 foreach (CarStat2 instance in instanceList) {
-                    // A car that failed to load (unloadCar leaves its Tyrelocation null) gets no window.
+                    // A car that failed to load (its data is reset, so Tyrelocation is null) gets no window.
                     if (instance.getCarData.Tyrelocation == null) {
                         continue;
                     }
