@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using CarStat_2.DataObjects;
@@ -84,11 +85,25 @@ namespace CarStat2.Tests
         [InlineData("Mass-", "50", "mass", "1200")]
         [InlineData("Pair+", "1,2", "pair", "11,22")]
         [InlineData("New", "7", "new", "7")]
+        [InlineData("Neg+", "1,1", "neg", "-3,3")]
         public void ChangeParameter_SetsMultipliesAddsOrSubtracts(string key, string value, string changed, string expected)
         {
-            Dictionary<string, Dictionary<string, string[]>> hdv = DataReader.ListToMultiLevelDict(new List<string> { "[GENERAL]", "Mass=1250", "Pair=(10, 20)" });
+            Dictionary<string, Dictionary<string, string[]>> hdv = DataReader.ListToMultiLevelDict(new List<string> { "[GENERAL]", "Mass=1250", "Pair=(10, 20)", "Neg=(-4, 2)" });
             MiscFunctions.changeParameter(hdv, "General", key, value, 0);
             Assert.Equal(expected, hdv["general"][changed][0]);
+        }
+
+        [Theory]
+        [InlineData("Mass=900", 2, "Mass=900")]
+        [InlineData("Pair+=(1, 1)", 3, "Pair=(-3, 21)")]
+        [InlineData("Pair+=1", 3, "Pair=(-3, 20)")]
+        [InlineData("Wing+=(0.5, 0.5)", 4, "Wing=(1.5, 2.5)")]
+        public void ChangeParameter_OnFileLinesChangesOnlyTheKeysOwnFields(string change, int line, string expected)
+        {
+            List<string> file = new List<string> { "[GENERAL]", "MassMult=2", "Mass=1250", "Pair=(-4, 20)", "Wing=(1.0, 2.0)", "[NEXT]" };
+            MiscFunctions.changeParameter("General", change, file);
+            Assert.Equal(expected, file[line]);
+            Assert.Equal("MassMult=2", file[1]);
         }
 
         [Theory]
@@ -187,6 +202,63 @@ namespace CarStat2.Tests
             Assert.Equal(3.3, g.FinalDrive.ratios[g.FinalDrive.defaultSetting].getDecimal(), 6);
             Assert.Equal(reverse, g.ReverseGear.ratios[g.ReverseGear.defaultSetting].getDecimal(), 6);
             Assert.True(g.gearChange && g.finalDriveChange);
+        }
+
+        [Fact]
+        public void ReadGearRatios_GearFileWithoutBevelTakesOneToOne()
+        {
+            using (Ui.TempCopy tmp = new Ui.TempCopy(Ui.CarFolder))
+            {
+                string gears = Path.Combine(tmp.Path, "SampleGT_Gears.ini");
+                File.WriteAllText(gears, File.ReadAllText(gears).Replace("bevel=(1, 1)", ""));
+                CarData data = new CarData { VEHlocation = Path.Combine(tmp.Path, "SampleGT_A.veh"), MASlocation = "" };
+                DataReader reader = new DataReader(data, true);
+                reader.loadFiles(true);
+                reader.readGearRatios();
+                Assert.Equal(1, data.Gearing.FinalDrive.ratios[0].Bevel.getDecimal(), 6);
+            }
+        }
+
+        static CarData ReadTyres(string tbc)
+        {
+            Ui.Call(typeof(CarStat_2.CarStat2), "readDefaults");
+            CarData data = new CarData { Tyrelocation = tbc, VehicleRoot = Path.GetDirectoryName(tbc) };
+            new DataReader(data, false).readTireFile(true);
+            return data;
+        }
+
+        // Soft: the front's TGM line comes after its rim, the rear has none (so it takes the front's);
+        // Hard: the rear's TGM line is the file's last line.
+        [Fact]
+        public void ReadTireFile_TakesEachPositionsTgmLineWithinItsCompound()
+        {
+            using (Ui.TempCopy tmp = new Ui.TempCopy(Ui.CarFolder))
+            {
+                string tbc = Path.Combine(tmp.Path, "Order.tbc");
+                File.WriteAllLines(tbc, new[] { "[COMPOUND]", "Name=\"Soft\"", "FRONT:", "Rim=(0.2286, 0.305)", "TGM=\"SampleGT_Soft_F.tgm\"", "REAR:", "Rim=(0.2286, 0.330)",
+                    "[COMPOUND]", "Name=\"Hard\"", "FRONT:", "TGM=\"SampleGT_Hard_F.tgm\"", "REAR:", "TGM=\"SampleGT_Hard_R.tgm\"" });
+                CarData data = ReadTyres(tbc);
+                Func<string, List<string>> tgm = name => MiscFunctions.FileToListTGM(Path.Combine(tmp.Path, "SampleGT_" + name + ".tgm"));
+                Assert.Equal(new[] { tgm("Soft_F"), tgm("Soft_F"), tgm("Hard_F"), tgm("Hard_R") },
+                    new[] { data.TireCompounds["Soft"].TGMFile1, data.TireCompounds["Soft"].TGMFile2, data.TireCompounds["Hard"].TGMFile1, data.TireCompounds["Hard"].TGMFile2 });
+            }
+        }
+
+        [Fact]
+        public void ReadTireFile_CompoundsSharingAPackedTgmEachReadItWhole()
+        {
+            using (Ui.TempCopy tmp = new Ui.TempCopy())
+            {
+                string tgm = Path.Combine(Ui.CarFolder, "SampleGT_Soft_F.tgm");
+                using (ZipArchive mas = new ZipArchive(File.Create(Path.Combine(tmp.Path, "Tyres.mas")), ZipArchiveMode.Create))
+                using (Stream entry = mas.CreateEntry("Shared.tgm").Open())
+                    entry.Write(File.ReadAllBytes(tgm), 0, (int)new FileInfo(tgm).Length);
+                string tbc = Path.Combine(tmp.Path, "Shared.tbc");
+                File.WriteAllLines(tbc, Enumerable.Range(1, 12).SelectMany(i => new[] { "[COMPOUND]", "Name=\"C" + i + "\"", "ALL:", "TGM=\"Shared.tgm\"", "Rim=(0.2286, 0.305)" }));
+                CarData data = ReadTyres(tbc);
+                Assert.Equal(12, data.TireCompounds.Count);
+                Assert.All(data.TireCompounds.Values, c => Assert.Equal(MiscFunctions.FileToListTGM(tgm), c.TGMFile1));
+            }
         }
 
         [Fact]

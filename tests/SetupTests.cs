@@ -255,6 +255,14 @@ namespace CarStat2.Tests
         }
 
         [Fact]
+        public void SetupDatabase_ScansAgainForANewLocation()
+        {
+            SetupDatabase database = new SetupDatabase("");
+            database.setRfactor2Location(Path.GetDirectoryName(Path.GetDirectoryName(Quali)));
+            Assert.Equal(2, database.db.Rows.Count);
+        }
+
+        [Fact]
         public void DeleteAndCleanups_RemoveSetupsEmptyFoldersAndReceived()
         {
             using (Manager m = new Manager())

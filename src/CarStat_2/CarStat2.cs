@@ -317,9 +317,8 @@ namespace CarStat_2 {
         /// </summary>
         public CarStat2(string vehlocation, string MASlocation, CarStat2 master) {
             // This constructor only stores the file locations. InitializeComponent and loading
-            // happen later in childInitCarDataCreation, which runs on a worker thread. The
-            // finished data is then passed to the data constructor, which builds the visible
-            // window on the UI thread.
+            // happen later in childInitCarDataCreation, on the UI thread as well. The finished
+            // data is then passed to the data constructor, which builds the visible window.
             this.Hide();
             this.master = master;
             this.versionNumber = master.versionNumber;
@@ -328,8 +327,8 @@ namespace CarStat_2 {
         }
 
         private void childInitCarDataCreation() {
-            // Parsing of mod values runs on this worker thread, so the thread needs the same
-            // "en-US" culture. Without it, decimal separators would follow the user's locale.
+            // Parsing of mod values runs on this thread, so the thread needs the same "en-US"
+            // culture. Without it, decimal separators would follow the user's locale.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             InitializeComponent();
             Init();
@@ -339,7 +338,7 @@ namespace CarStat_2 {
             setupCreator = new SetupCreator(this);
             makevisible(false, false);
             // The icon is thrown away right after loading. Only the CarData of this hidden
-            // instance is reused, by a new window built on the UI thread.
+            // instance is reused, by a new window.
             loadFiles(true);
             if (caricon.Image != null) {
                 caricon.Image.Dispose();
@@ -411,7 +410,7 @@ namespace CarStat_2 {
         }
 
         /// <summary>
-        /// A car of the multi-car mode loads on a worker thread; its message is shown on the
+        /// A message of a car that loads on another thread than its master's is shown on the
         /// master's thread, as a box of another thread disables the master while it builds.
         /// </summary>
         private void showLoadMessage(string text, string caption) {
@@ -482,7 +481,7 @@ namespace CarStat_2 {
                             caricon.Image = null;
                         }
                         data.Reset();
-                        this.Text = "CarStat 2.3";
+                        this.Text = "CarStat " + versionNumber.Major + "." + versionNumber.Minor;
                         makevisible(false, false);
                     }
                 } else {
@@ -907,11 +906,10 @@ namespace CarStat_2 {
         }
 
         private void selecta_FormClosing(Object sender, FormClosingEventArgs e) {
-            List<Thread> threads = new List<Thread>();
             List<CarStat2> instanceList = new List<CarStat2>();
             bool newMasterNeeded = false;
             // The first checked vehicle is loaded in this window. Each further vehicle gets a
-            // hidden instance whose data loads on its own thread while this window loads.
+            // hidden instance whose data loads first, on this window's thread.
             if (selecta.getCheckedVehicles().Count != 0) {
                 this.Cursor = Cursors.WaitCursor;
                 if (caricon.Image != null) {
@@ -930,16 +928,15 @@ namespace CarStat_2 {
                 for (int i = 1; i < vehicles.Count; i++) {
                     CarStat2 instance = new CarStat2(vehicles[i].Locatie, vehicles[i].MasFile, this);
                     instanceList.Add(instance);
-                    Thread thread = new Thread(instance.childInitCarDataCreation);
-                    thread.Name = "Init-" + i;
-                    thread.Start();
-                    threads.Add(thread);
+                    // Its form is built here too: forms, their drawing and message boxes are not made
+                    // on other threads.
+                    instance.childInitCarDataCreation();
                 }
                 #endregion
                 if (selecta.getCheckedVehicles().Count > 1) {
                     // master is set to this form for the length of the load, so loadFiles skips
-                    // the file cleanup while the children are still reading. It is set back to
-                    // null afterwards.
+                    // the file cleanup before the windows are built from the children's data. It is
+                    // set back to null afterwards.
                     this.master = this;
                     this.Location = new Point(0, 0);
                     this.Show();
@@ -955,13 +952,11 @@ namespace CarStat_2 {
             selecta.Dispose();
             if (newMasterNeeded) {
                 master = null;
-                // All child loads must finish before windows are built from their data. The shared
-                // cleanup then runs once at the end.
-                foreach (Thread thread in threads) {
-                    thread.Join();
-                }
+                // The shared cleanup runs once at the end.
                 int count = 1;
                 foreach (CarStat2 instance in instanceList) {
+                    // The hidden instance only carried the data; its form is released here.
+                    instance.Dispose();
                     // A car that failed to load (its data is reset, so Tyrelocation is null) gets no window.
                     if (instance.getCarData.Tyrelocation == null) {
                         continue;

@@ -135,8 +135,10 @@ namespace CarStat_2
                 brakeOffsetRear = brakeBegin;
                 pane.XAxis.Scale.Max = brakeEnd - brakeOffsetRear;
                 Form.getZedRearBrakes.MasterPane.Border.IsVisible = false;
-                // This handler is added again on every call, so the same handler stacks up on the
-                // axis each time the graph is redrawn.
+                // The handler is taken off before it is added, so each redraw leaves it on the axis
+                // once.
+                Form.getZedRearBrakes.GraphPane.XAxis.ScaleFormatEvent -=
+                    new ZedGraph.Axis.ScaleFormatHandler(XScaleFormatEventRear);
                 Form.getZedRearBrakes.GraphPane.XAxis.ScaleFormatEvent +=
                     new ZedGraph.Axis.ScaleFormatHandler(XScaleFormatEventRear);
                 Form.getZedRearBrakes.AxisChange();
@@ -147,6 +149,8 @@ namespace CarStat_2
                 brakeOffsetFront = brakeBegin;
                 pane.XAxis.Scale.Max = brakeEnd - brakeOffsetFront;
                 Form.getZedFrontBrakes.MasterPane.Border.IsVisible = false;
+                Form.getZedFrontBrakes.GraphPane.XAxis.ScaleFormatEvent -=
+                    new ZedGraph.Axis.ScaleFormatHandler(XScaleFormatEventFront);
                 Form.getZedFrontBrakes.GraphPane.XAxis.ScaleFormatEvent +=
                     new ZedGraph.Axis.ScaleFormatHandler(XScaleFormatEventFront);
                 Form.getZedFrontBrakes.AxisChange();

@@ -17,7 +17,9 @@ namespace CarStat_2
             try
             {
                 // Registry errors are swallowed, so a failed save leaves the old setting in place.
-                Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ).CreateSubKey( "CarStat" ).SetValue( "ReadEncrypted", readIt );
+                using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
+                using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
+                    key.SetValue( "ReadEncrypted", readIt );
             }
             catch
             {
@@ -31,7 +33,9 @@ namespace CarStat_2
         {
             try
             {
-                string encrFiles = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ).GetValue( "ReadEncrypted" ).ToString();
+                string encrFiles;
+                using ( RegistryKey key = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ) )
+                    encrFiles = key.GetValue( "ReadEncrypted" ).ToString();
                 // The setting was stored from a bool, so it comes back as the text of
                 // true.ToString(). A missing key or value throws and gives false.
                 if ( encrFiles == true.ToString() )
@@ -52,7 +56,9 @@ namespace CarStat_2
         {
             try
             {
-                Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ).CreateSubKey( "CarStat" ).SetValue( setting, unit );
+                using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
+                using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
+                    key.SetValue( setting, unit );
             }
             catch
             {
@@ -66,8 +72,8 @@ namespace CarStat_2
         {
             try
             {
-                RegistryKey key = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true );
                 // A stored value equal to "bladiebla" is treated as unset and gives Units.Empty.
+                using ( RegistryKey key = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ) )
                 if ( key.GetValue( setting ).ToString() != "bladiebla" )
                 {
                     // The value is parsed by enum name, which is the text SetValue stored for the
@@ -86,9 +92,9 @@ namespace CarStat_2
         {
             try
             {
-                RegistryKey key = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true );
                 // Auto-start is on only when the stored text is exactly "rFactor2". Any other
                 // value, or a missing one, gives false.
+                using ( RegistryKey key = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ) )
                 if ( key.GetValue( "AutoStart" ).ToString() == "rFactor2" )
                 {
                     return true;
@@ -111,7 +117,8 @@ namespace CarStat_2
             {
                 // Only a NullReferenceException (missing key or value) takes the fallback. Any
                 // other registry exception reaches the caller.
-                return Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ).GetValue( "Startupdir-RF2" ).ToString();
+                using ( RegistryKey key = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ) )
+                    return key.GetValue( "Startupdir-RF2" ).ToString();
             }
             catch ( NullReferenceException )
             {
@@ -124,7 +131,8 @@ namespace CarStat_2
                     {
                         // string.Concat turns a missing value into "" rather than throwing. A null
                         // subkey still throws and lands in the catch below.
-                        location = string.Concat( Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ).GetValue( "Startupdir" ) );
+                        using ( RegistryKey key = Registry.CurrentUser.OpenSubKey( "SOFTWARE\\CarStat", true ) )
+                            location = string.Concat( key.GetValue( "Startupdir" ) );
                         if ( !Directory.Exists( Path.Combine( location, "Installed\\Vehicles" ) ) )
                         {
                             location = "";
@@ -140,7 +148,9 @@ namespace CarStat_2
                     // This runs on every fallback, so even an empty result is saved as
                     // Startupdir-RF2. Later calls then return that saved value from the first try
                     // and never retry the old key.
-                    Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ).CreateSubKey( "CarStat" ).SetValue( "Startupdir-RF2", location );
+                    using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
+                    using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
+                        key.SetValue( "Startupdir-RF2", location );
                 }
 
                 return location;
@@ -155,7 +165,9 @@ namespace CarStat_2
         {
             // Unlike the other writers, this one has no try/catch, so registry errors reach the
             // caller.
-            Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ).CreateSubKey( "CarStat" ).SetValue( "Startupdir-RF2", loc );
+            using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
+            using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
+                key.SetValue( "Startupdir-RF2", loc );
         }
 
         /// <summary>
@@ -171,7 +183,9 @@ namespace CarStat_2
                 // process. A missing key or missing value makes OpenSubKey return null and
                 // string.Concat yield "", and Directory.Exists then fails, so all of these fall
                 // through to the next lookup.
-                string dataPath = string.Concat( Registry.LocalMachine.OpenSubKey( @"SOFTWARE\Wow6432Node\rFactor2", false ).GetValue( "DataPath" ) );
+                string dataPath;
+                using ( RegistryKey key = Registry.LocalMachine.OpenSubKey( @"SOFTWARE\Wow6432Node\rFactor2", false ) )
+                    dataPath = string.Concat( key.GetValue( "DataPath" ) );
 
                 if ( !Directory.Exists( Path.Combine( dataPath, "Installed\\Vehicles" ) ) )
                 {

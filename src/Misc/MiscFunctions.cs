@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using Microsoft.Win32;
 using FreeImageAPI;
 using MAS2Extract;
@@ -31,8 +32,9 @@ namespace Misc
         {
             try
             {
-                RegistryKey CarStatKey = Registry.CurrentUser.OpenSubKey("SOFTWARE", true).CreateSubKey("CarStat");
-                CarStatKey.SetValue("AutoStart", version);
+                using (RegistryKey software = Registry.CurrentUser.OpenSubKey("SOFTWARE", true))
+                using (RegistryKey CarStatKey = software.CreateSubKey("CarStat"))
+                    CarStatKey.SetValue("AutoStart", version);
             }
             catch { }
         }
@@ -85,6 +87,7 @@ namespace Misc
         {
             FIBITMAP bmp = FreeImage.Load(FREE_IMAGE_FORMAT.FIF_DDS, ddsFileToConvert, FREE_IMAGE_LOAD_FLAGS.DEFAULT);
             bool succes = FreeImage.Save(FREE_IMAGE_FORMAT.FIF_BMP, bmp, savePath, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+            FreeImage.Unload(bmp);
             return succes ? savePath : null;
         }
 
@@ -905,7 +908,7 @@ namespace Misc
         /// <summary>
         /// Edits the first line after the first line containing section, case-insensitively. A line
         /// holding the key is changed; reaching the next "[...]" header or the last line inserts
-        /// newParameter there.
+        /// newParameter there. A section that is not there changes nothing.
         /// </summary>
         public static void changeParameter(string section, string newParameter, List<string> file)
         {
@@ -914,11 +917,13 @@ namespace Misc
             if (newParameter.Trim() == "")
                 return;
             int location = 0;
-            for (; true; location++)
+            for (; location < file.Count; location++)
             {
                 if (file[location].ToLower().Contains(section.ToLower()))
                     break;
             }
+            if (location == file.Count)
+                return;
             location++;
             // The key is the text before "-=", "+=" or "*=" when one is present, otherwise the
             // text before "=".
@@ -936,7 +941,7 @@ namespace Misc
                 parameter = newParameter.Substring(0, newParameter.IndexOf("*="));
             }
             //Find the parameter!
-            while (!file[location].Contains(parameter))
+            while (file[location].Split('=')[0].Trim() != parameter.Trim())
             {
                 if ((file[location].Contains("[") && file[location].Contains("]")) || location == file.Count - 1)
                 {
@@ -953,7 +958,8 @@ namespace Misc
 
                 if (oldValues.Length >= 1)
                 {
-                    for (int i = 0; i < oldValues.Length; i++)
+                    // Fields the change does not have keep their old text.
+                    for (int i = 0; i < oldValues.Length && i < newValues.Length; i++)
                     {
                         double num = getNumberFromString(oldValues[i]);
                         double numChange = getNumberFromString(newValues[i]);
@@ -970,14 +976,15 @@ namespace Misc
                         {
                             result = num * numChange;
                         }
-                        // Each field keeps its own text, with only the old number replaced by the
-                        // result.
-                        newValues[i] = oldValues[i].Replace(num.ToString(), result.ToString());
+                        // Each field keeps its own text, with only the old number (as written after
+                        // any '=') replaced by the result.
+                        int start = oldValues[i].IndexOf('=') + 1;
+                        oldValues[i] = oldValues[i].Substring(0, start) + new Regex(@"-?[\d.]+").Replace(oldValues[i].Substring(start), result.ToString(), 1);
                     }
 
                     file[location] = "";
 
-                    foreach (string segment in newValues)
+                    foreach (string segment in oldValues)
                     {
                         file[location] += segment + ",";
                     }
@@ -991,8 +998,8 @@ namespace Misc
         }
 
         /// <summary>
-        /// Keeps only digits and dots after any '=', so a minus sign or exponent is dropped: "-1.5"
-        /// reads as 1.5. No digits gives 0.
+        /// Keeps only digits and dots after any '=', and a minus sign right before the first digit:
+        /// "-1.5" reads as -1.5; an exponent is dropped. No digits gives 0.
         /// </summary>
         private static double getNumberFromString(string theString)
         {
@@ -1003,7 +1010,7 @@ namespace Misc
             }
             for (int i = 0; i < theString.Length; i++)
             {
-                if ((Char.IsDigit(theString[i]) || theString[i] == '.'))
+                if ((Char.IsDigit(theString[i]) || theString[i] == '.' || (theString[i] == '-' && buffer.Length == 0 && i + 1 < theString.Length && Char.IsDigit(theString[i + 1]))))
                 {
                     buffer += theString[i];
                 }

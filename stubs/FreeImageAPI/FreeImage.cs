@@ -65,5 +65,13 @@ namespace FreeImageAPI
                 return false;
             }
         }
+
+        /// <summary>
+        /// Releases a loaded image.
+        /// </summary>
+        public static void Unload(FIBITMAP dib)
+        {
+            dib.bitmap.Dispose();
+        }
     }
 }

@@ -23,6 +23,9 @@ namespace CarStat_2.DataObjects
         private bool onlyNonEncrypted;
         /// <summary>An inner variable.</summary>
         private string tempFolder;
+        /// <summary>Taken while a file is extracted, and while a compound thread reads its TGM file,
+        /// which another compound thread may be extracting again.</summary>
+        private static readonly object extractionLock = new object();
 
         /// <summary>
         /// Constructor.
@@ -288,7 +291,7 @@ namespace CarStat_2.DataObjects
             public void readData()
             {
                 //StartPosition
-                for (int position = startpoint; !data.TyreFile[position + 1].Contains("[COMPOUND]") && position + 2 < data.TyreFile.Count; position++)
+                for (int position = startpoint; position + 1 < data.TyreFile.Count && !data.TyreFile[position + 1].Contains("[COMPOUND]"); position++)
                 {
                     string currentLine = data.TyreFile[position].ToLower().Trim();
                     // Only lines with a tyre position prefix (front, rear, all, left, right) point
@@ -297,13 +300,19 @@ namespace CarStat_2.DataObjects
                     {
                         continue;
                     }
+                    // The TGM line may come after other lines of the position, but the search stops
+                    // at the end of this compound; a position without one ends the compound.
                     while (!data.TyreFile[position].ToLower().Contains("tgm="))
                     {
-                        position++;
-                        if (!data.TyreFile[position].Contains("[COMPOUND]") && position < data.TyreFile.Count)
+                        if (position + 1 >= data.TyreFile.Count || data.TyreFile[position + 1].Contains("[COMPOUND]"))
                         {
                             break;
                         }
+                        position++;
+                    }
+                    if (!data.TyreFile[position].ToLower().Contains("tgm="))
+                    {
+                        break;
                     }
                     string tireLocation = null;
                     string filename = data.TyreFile[position].Substring(data.TyreFile[position].IndexOf("=") + 1).Replace("\"", "");
@@ -322,7 +331,11 @@ namespace CarStat_2.DataObjects
 
                     if (tireLocation != null)
                     {
-                        List<string> tgmFile = MiscFunctions.FileToListTGM(tireLocation);
+                        List<string> tgmFile;
+                        lock (extractionLock)
+                        {
+                            tgmFile = MiscFunctions.FileToListTGM(tireLocation);
+                        }
                         Dictionary<string, Dictionary<string, string[]>> tgmValues = ListToMultiLevelDict(tgmFile);
 
                         // Adds the default TGM sections and keys that this file lacks, so later
@@ -528,11 +541,11 @@ namespace CarStat_2.DataObjects
                     if (data.Gearing.FinalDrive == null && data.Gearing.gearFileValue.ContainsKey("FINAL_DRIVE".ToLower()) && data.Gearing.gearFileValue["FINAL_DRIVE".ToLower()].ContainsKey("ratio"))
                     {
                         //for cars with common gearing in another file.
-                        Gearing.Ratio _GearFileBevel = this.getRatio("bevel", 0, 12);
+                        Gearing.Ratio _GearFileBevel = this.getRatio("bevel", 0, 11);
                         Gearing.Ratio[] _GearFileRatios = new Gearing.Ratio[data.Gearing.gearFileValue["FINAL_DRIVE".ToLower()]["ratio"].Length];
                         for (int i = 0; i < _GearFileRatios.Length; i++)
                         {
-                            _GearFileRatios[i] = this.getRatio("ratio", i, 11);
+                            _GearFileRatios[i] = this.getRatio("ratio", i, 12);
                             _GearFileRatios[i].Bevel = _GearFileBevel;
                         }
 
@@ -577,7 +590,7 @@ namespace CarStat_2.DataObjects
         private Gearing.Ratio getRatio(string property, int segment, int finalDrive)
         {
             // Mode codes: 0 is a DRIVELINE gear or reverse, 1 is a final drive bevel, 2 is a final
-            // drive ratio, 10 is GEAR_RATIOS and 11/12 are FINAL_DRIVE ratio and bevel in the gear
+            // drive ratio, 10 is GEAR_RATIOS and 11/12 are FINAL_DRIVE bevel and ratio in the gear
             // file.
             Gearing.Ratio ratio = new Gearing.Ratio();
             int offset = 3;
@@ -910,7 +923,7 @@ namespace CarStat_2.DataObjects
                     currentDir = DirSearchIn(startdir, filename, onlyNonEncrypted, tempfolder);
                 }
                 // After the start directory, the search climbs up to five parent levels. Running
-                // out of folder separators throws and is caught, so the result is null.
+                // out of folder separators throws and is caught, so the result is what was found.
                 string cDir = startdir.Substring(0,startdir.LastIndexOf(Path.DirectorySeparatorChar));
                 for (int j = 0; currentDir == null && j < 5; j++)
                 {
@@ -923,7 +936,7 @@ namespace CarStat_2.DataObjects
             catch (Exception e) //If directory not found, best handle.
             {
                 Console.WriteLine(e.Message);
-                return null; //Return default.
+                return currentDir; //Return what was found, or null.
             }
         }
         /// <summary>
@@ -963,7 +976,10 @@ namespace CarStat_2.DataObjects
                                 // must check for this marker.
                                 return "encrypted";
                             }
-                            MiscFunctions.ExtractMAS(f, newfilename, tempFolder);
+                            lock (extractionLock)
+                            {
+                                MiscFunctions.ExtractMAS(f, newfilename, tempFolder);
+                            }
                             return Path.Combine(tempFolder, newfilename);
                         }
                     }

@@ -68,7 +68,7 @@ namespace CarStat_2.DataObjects {
       if(val == -1) {
         return -1;
       }
-      if(this.finalDrive == null) {
+      if(this.finalDrive == null || this.finalDrive.getValue() == -1) {
         return -1;
       }
       return val * this.finalDrive.getValue();

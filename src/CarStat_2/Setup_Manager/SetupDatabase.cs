@@ -49,8 +49,7 @@ namespace CarStat_2.Setup_Manager
         }
 
         /// <summary>
-        /// Clears rows and setups and adds the five columns again, then scans. Columns are not
-        /// removed first, so this relies on being called only once per instance.
+        /// Clears rows and setups, adds the five columns on the first call, then scans.
         /// </summary>
         public void build()
         {
@@ -60,14 +59,17 @@ namespace CarStat_2.Setup_Manager
             listOfSetups.Clear();
 
             //adding rows
-            var col = new DataColumn(SETUP_ID_COLUMN, typeof(int));
-            db.Columns.Add(col);
-            db.Columns.Add(SETUP_NAME_COLUMN);
-            db.Columns.Add(SETUP_TRACK_COLUMN);
-            db.Columns.Add(SETUP_VEHICLE_COLUMN);
-            db.Columns.Add(SETUP_DATE_COLUMN);
+            if (db.Columns.Count == 0)
+            {
+                var col = new DataColumn(SETUP_ID_COLUMN, typeof(int));
+                db.Columns.Add(col);
+                db.Columns.Add(SETUP_NAME_COLUMN);
+                db.Columns.Add(SETUP_TRACK_COLUMN);
+                db.Columns.Add(SETUP_VEHICLE_COLUMN);
+                db.Columns.Add(SETUP_DATE_COLUMN);
 
-            db.PrimaryKey = new DataColumn[] { col };
+                db.PrimaryKey = new DataColumn[] { col };
+            }
             
 
 

@@ -309,14 +309,13 @@ namespace CarStat_2.Setup_Manager
                     string[] containingFiles = Directory.GetFiles(currentFolder);
 
                     //is empty folder, so delete and go back setting the next folder to the parentfolder
-                    if (subFolders.Length == 0 && containingFiles.Length == 0)//empty folders
+                    if (subFolders.Length == 0 && containingFiles.Length == 0 && currentFolder != setupFolder)//empty folders
                     {
                         // After a delete, parent folders are walked upward and removed while
-                        // empty. The walk stops at the parent of setupFolder, so setupFolder
-                        // itself can be deleted if everything inside it is empty.
+                        // empty. The walk stops below setupFolder, which itself always stays.
                         Directory.Delete(currentFolder);
                         
-                        while (currentFolder != Path.GetDirectoryName(setupFolder))
+                        while (Path.GetDirectoryName(currentFolder) != setupFolder)
                         {
                             currentFolder = Path.GetDirectoryName(currentFolder);
 
