@@ -250,9 +250,10 @@ namespace CarStat2.Tests
             using (Ui.TempCopy tmp = new Ui.TempCopy())
             {
                 string tgm = Path.Combine(Ui.CarFolder, "SampleGT_Soft_F.tgm");
+                byte[] bytes = File.ReadAllBytes(tgm);
                 using (ZipArchive mas = new ZipArchive(File.Create(Path.Combine(tmp.Path, "Tyres.mas")), ZipArchiveMode.Create))
                 using (Stream entry = mas.CreateEntry("Shared.tgm").Open())
-                    entry.Write(File.ReadAllBytes(tgm), 0, (int)new FileInfo(tgm).Length);
+                    entry.Write(bytes, 0, bytes.Length);
                 string tbc = Path.Combine(tmp.Path, "Shared.tbc");
                 File.WriteAllLines(tbc, Enumerable.Range(1, 12).SelectMany(i => new[] { "[COMPOUND]", "Name=\"C" + i + "\"", "ALL:", "TGM=\"Shared.tgm\"", "Rim=(0.2286, 0.305)" }));
                 CarData data = ReadTyres(tbc);

@@ -385,8 +385,8 @@ namespace CarStat_2 {
                 if (tireError != null) {
                     throw tireError;
                 }
-                // Only the master clears the read files. Child instances load in parallel and must
-                // not delete files that another instance may still be reading.
+                // Only the master clears the read files. In multi-car mode the cars load one after
+                // another, and a car's icon thread may still be reading its files while the next loads.
                 if(master == null) {
                     CarStat_2.DataObjects.DataReader.readFileCleanup();
                 }
@@ -397,28 +397,16 @@ namespace CarStat_2 {
                 }
                 fillView(newfile);
             } catch (FileNotFoundException) {
-                showLoadMessage("Sorry, this car has encrypted data, can't read it.\n\nUncheck the 'Only open non-encrypted files'-option in the Settings-menu...", "Encrypted file");
+                MessageBox.Show("Sorry, this car has encrypted data, can't read it.\n\nUncheck the 'Only open non-encrypted files'-option in the Settings-menu...", "Encrypted file", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 data.Reset();
                 clearCarView();
             }
             catch (Exception ex) {
-                showLoadMessage("Error while loading files:\n" + ex.Message + "\n" + ex.StackTrace, "Warning");
+                MessageBox.Show("Error while loading files:\n" + ex.Message + "\n" + ex.StackTrace, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 data.Reset();
                 clearCarView();
             }
             init = false;
-        }
-
-        /// <summary>
-        /// A message of a car that loads on another thread than its master's is shown on the
-        /// master's thread, as a box of another thread disables the master while it builds.
-        /// </summary>
-        private void showLoadMessage(string text, string caption) {
-            if (master != null && master.InvokeRequired) {
-                master.BeginInvoke((Action)(() => MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information)));
-            } else {
-                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
         }
 
         private void fillView(bool newfile) {
