@@ -30,7 +30,7 @@ namespace CarStat_2.DataObjects {
       /// 0.825.
       /// </summary>
       public double getDecimal() {
-        double ret = (((double)this.value)/((double)this.basis));
+        double ret = (((double)this.value)/this.basis);
         if(this.Bevel != null) {
           ret *= this.Bevel.getDecimal();
         }
