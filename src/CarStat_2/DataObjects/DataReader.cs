@@ -585,21 +585,21 @@ namespace CarStat_2.DataObjects
         /// </summary>
         /// <param name="property">name of the property</param>
         /// <param name="segment">index of the value</param>
-        /// <param name="finalDrive">whether to use the final Drive range or the regular</param>
+        /// <param name="mode">which entry and file to read, by the mode codes below</param>
         /// <returns>the gear at this segment in my custom class.</returns>
-        private Gearing.Ratio getRatio(string property, int segment, int finalDrive)
+        private Gearing.Ratio getRatio(string property, int segment, int mode)
         {
             // Mode codes: 0 is a DRIVELINE gear or reverse, 1 is a final drive bevel, 2 is a final
             // drive ratio, 10 is GEAR_RATIOS and 11/12 are FINAL_DRIVE bevel and ratio in the gear
             // file.
             Gearing.Ratio ratio = new Gearing.Ratio();
             int offset = 3;
-            if (finalDrive == 2) { offset = 5; }
-            else if (finalDrive >= 10) { offset = 0; }
+            if (mode == 2) { offset = 5; }
+            else if (mode >= 10) { offset = 0; }
             string section = "DRIVELINE";
-            if (finalDrive == 10) { section = "GEAR_RATIOS"; }
-            else if (finalDrive == 11 || finalDrive == 12) { section = "FINAL_DRIVE"; }
-            if (finalDrive < 10)
+            if (mode == 10) { section = "GEAR_RATIOS"; }
+            else if (mode == 11 || mode == 12) { section = "FINAL_DRIVE"; }
+            if (mode < 10)
             {
                 int counter = -1;
                 int.TryParse(MiscFunctions.getProperty(data.HDVehicleData.Values, section, property, segment), out counter);
@@ -626,18 +626,18 @@ namespace CarStat_2.DataObjects
             }
 
             Dictionary<string, Dictionary<string, string[]>> theDict = data.HDVehicleData.Values;
-            if (finalDrive >= 10) { theDict = data.Gearing.gearFileValue; }
+            if (mode >= 10) { theDict = data.Gearing.gearFileValue; }
             string basis = MiscFunctions.getProperty(theDict, section, property, segment, offset);
             string value = MiscFunctions.getProperty(theDict, section, property, segment, offset + 1);
             // Missing fields fall back to fixed ratios per mode: 14:32 for gears, 1:1 for bevels
             // and 9:31 for final drives.
             if ((basis == null || value == null))
             {
-                if (finalDrive >= 10)
+                if (mode >= 10)
                 {
-                    finalDrive -= 10;
+                    mode -= 10;
                 }
-                switch (finalDrive)
+                switch (mode)
                 {
                     case 1:
                         basis = "1";
