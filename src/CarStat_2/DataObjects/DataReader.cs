@@ -391,15 +391,15 @@ namespace CarStat_2.DataObjects
             try
             {
                 //tempfile
-                string iconSubfolder = Path.GetTempPath();
+                string tempPath = Path.GetTempPath();
                 Guid newguid = Guid.NewGuid();
                 // A new GUID gives each converted bitmap a unique name in the system temp folder,
                 // so concurrent loads cannot clash.
-                string iFm = iconSubfolder + newguid.ToString() + ".bmp";
+                string bmpPath = tempPath + newguid.ToString() + ".bmp";
 
-                MiscFunctions.ConvertDDSToBMP(Ifilename, iFm);
+                MiscFunctions.ConvertDDSToBMP(Ifilename, bmpPath);
 
-                data.SetIcon(iFm);
+                data.SetIcon(bmpPath);
             }
             catch
             {
