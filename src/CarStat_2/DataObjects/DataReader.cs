@@ -119,8 +119,7 @@ namespace CarStat_2.DataObjects
             if (Upgradefilename != "n/a" && Upgradefilename != null)
             {
                 if (!Upgradefilename.ToLower().Contains(".ini")) { Upgradefilename = Upgradefilename + ".ini"; }
-                string Upgrades = DirSearch(data.VehicleRoot, Upgradefilename);
-                data.Upgradelocation = Upgrades;
+                data.Upgradelocation = DirSearch(data.VehicleRoot, Upgradefilename);
                 if (data.Upgradelocation != null && File.Exists(data.Upgradelocation))
                 {
                     data.UpgradeFile = MiscFunctions.FileToList(data.Upgradelocation);
