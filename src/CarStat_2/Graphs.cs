@@ -228,7 +228,7 @@ namespace CarStat_2
                     // X is the index into the history table from 0 to 31, which is why the axis is
                     // fixed to 0..31 further down.
                     for (int j = 0; j < wear.Length; ++j)
-                        points.Add((double)j, wear[j] * 100);
+                        points.Add(j, wear[j] * 100);
 
                     ZedGraph.LineItem myCurve;
 
@@ -925,11 +925,11 @@ namespace CarStat_2
                         // over reference.
                         if ((boostPressure != -1) && (boostPressure > atmPressure))
                         {
-                            boostMod = ((double)boostPressure / (double)refCondPressure);
+                            boostMod = ((double)boostPressure / refCondPressure);
                         }
                         else
                         {
-                            boostMod = ((double)atmPressure / (double)refCondPressure);
+                            boostMod = ((double)atmPressure / refCondPressure);
                         }
                         double pathPowerMaxMod = 1;
                         if (!double.TryParse(rp[4], out pathPowerMaxMod))

@@ -335,10 +335,10 @@ namespace CarStat_2
             // The consumption scales with the ratio of intake pressure to reference pressure: 1
             // without turbo when the reference is the default, boost pressure over reference with
             // turbo.
-            double massPressure = (double)icMultiplier / (double)referenceConditions;
+            double massPressure = (double)icMultiplier / referenceConditions;
             if (boostPresure != -1)
             {
-                massPressure = (double)boostPresure / (double)referenceConditions;
+                massPressure = (double)boostPresure / referenceConditions;
             }
 
             string boostEffectStringCon = MiscFunctions.getProperty(Form.getCarData.EngineData.Values, "BoostEffects", 1);
