@@ -169,18 +169,18 @@ namespace CarStat_2
             // A present referenceconditions entry marks the file format in which the boost
             // lifetime effect is a fraction rather than a percentage; see the lifetime effect
             // below.
-            bool editedMixture = true;
+            bool modern = true;
             // This value is both the default reference pressure and the numerator of the non-turbo
             // mass pressure ratio, so an absent referenceconditions gives a ratio of exactly 1.
-            int icMultiplier = 101325;
-            int referenceConditions = icMultiplier;
+            int atmPressure = 101325;
+            int referenceConditions = atmPressure;
             if (Form.getCarData.EngineData.Values.ContainsKey("referenceconditions"))
             {
                 referenceConditions = int.Parse(MiscFunctions.getProperty(Form.getCarData.EngineData.Values, "referenceconditions", 0));
             }
             else
             {
-                editedMixture = false;
+                modern = false;
             }
 
             //boost mapping
@@ -274,7 +274,7 @@ namespace CarStat_2
             // Boost mapping 0 leaves the lifetime factor at 1, whatever BoostEffects holds.
             if (boostMapping != 0 && double.TryParse(boostEffectString, out temp2))
             {
-                if (editedMixture)
+                if (modern)
                 {
                     // With referenceconditions present the effect is a fraction per mapping step,
                     // e.g. 0.05 at mapping 2 gives 1 - 0.1 = 0.9; otherwise it is a percentage,
@@ -335,7 +335,7 @@ namespace CarStat_2
             // The consumption scales with the ratio of intake pressure to reference pressure: 1
             // without turbo when the reference is the default, boost pressure over reference with
             // turbo.
-            double massPressure = (double)icMultiplier / referenceConditions;
+            double massPressure = (double)atmPressure / referenceConditions;
             if (boostPresure != -1)
             {
                 massPressure = (double)boostPresure / referenceConditions;
