@@ -353,7 +353,7 @@ namespace CarStat_2
 
             if (double.TryParse(fuelString, out temp2))
             {
-                double pi2 = 6.283185307179586;
+                double pi2 = 2 * Math.PI;
                 // FuelConsumption is per radian of crank rotation, so the per-second readouts
                 // multiply by rpm and 2*pi; with mixture and boost factors folded in first.
                 double consumptionPowerValue = double.Parse(fuelString) * massPressure * mixtureMapping * consumptionEffect;
