@@ -230,8 +230,8 @@ namespace Misc
         /// </summary>
         public static double calcValueBetweenTwoValues(double value1, double value2, double distance)
         {
-            double deIfferentie = value2 - value1;
-            return value1 + (deIfferentie * distance);
+            double difference = value2 - value1;
+            return value1 + (difference * distance);
         }
 
         /// <summary>
