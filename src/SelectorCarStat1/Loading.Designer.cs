@@ -20,7 +20,7 @@ namespace SelectorCarStat1
             base.Dispose(disposing);
         }
 
-        #region Vurmal code gegenereerd door de Windows Form Designer
+        #region Door Windows Form Designer gegenereerde code
 
         /// <summary>
         /// Designer ondersteuning vereist. Gebruik de code-editor niet om
