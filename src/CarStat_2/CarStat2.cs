@@ -329,7 +329,7 @@ namespace CarStat_2 {
         private void childInitCarDataCreation() {
             // Parsing of mod values runs on this thread, so the thread needs the same "en-US"
             // culture. Without it, decimal separators would follow the user's locale.
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             InitializeComponent();
             Init();
             dropChangeTires.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -388,7 +388,7 @@ namespace CarStat_2 {
                 // Only the master clears the read files. In multi-car mode the cars load one after
                 // another, and a car's icon thread may still be reading its files while the next loads.
                 if(master == null) {
-                    CarStat_2.DataObjects.DataReader.readFileCleanup();
+                    DataReader.readFileCleanup();
                 }
                 makevisible(true, false);
                 if (treeUpgrades.Nodes.Count == 0) {
@@ -956,7 +956,7 @@ namespace CarStat_2 {
                     count++;
                 }
                 MessageBox.Show("You are now in multi-car mode. You can control all the CarStat-screens with the top left one.\nIf you want to close all instances at once, close the top left one.", "In multi-car mode", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                CarStat_2.DataObjects.DataReader.readFileCleanup();
+                DataReader.readFileCleanup();
             }
         }
 
