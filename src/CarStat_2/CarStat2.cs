@@ -780,10 +780,7 @@ namespace CarStat_2 {
             this.CheckCompounds4.Items.Clear();
             this.CheckCompounds5.Items.Clear();
             this.CheckCompounds6.Items.Clear();
-            Dictionary<String, TireCompoundData>.Enumerator items = data.TireCompounds.GetEnumerator();
-            while (items.MoveNext()) {
-                KeyValuePair<String, TireCompoundData> item = items.Current;
-                String name = item.Key;
+            foreach (String name in data.TireCompounds.Keys) {
                 CheckCompounds1.Items.Add(name);
                 // Every compound starts checked in list 1. Lists 2 to 5 start with only the first
                 // compound checked, and list 6 starts with none checked.
