@@ -17,9 +17,7 @@ namespace CarStat_2
             try
             {
                 // Registry errors are swallowed, so a failed save leaves the old setting in place.
-                using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
-                using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
-                    key.SetValue( "ReadEncrypted", readIt );
+                Registry.SetValue( @"HKEY_CURRENT_USER\SOFTWARE\CarStat", "ReadEncrypted", readIt );
             }
             catch
             {
@@ -56,9 +54,7 @@ namespace CarStat_2
         {
             try
             {
-                using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
-                using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
-                    key.SetValue( setting, unit );
+                Registry.SetValue( @"HKEY_CURRENT_USER\SOFTWARE\CarStat", setting, unit );
             }
             catch
             {
@@ -148,9 +144,7 @@ namespace CarStat_2
                     // This runs on every fallback, so even an empty result is saved as
                     // Startupdir-RF2. Later calls then return that saved value from the first try
                     // and never retry the old key.
-                    using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
-                    using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
-                        key.SetValue( "Startupdir-RF2", location );
+                    Registry.SetValue( @"HKEY_CURRENT_USER\SOFTWARE\CarStat", "Startupdir-RF2", location );
                 }
 
                 return location;
@@ -165,9 +159,7 @@ namespace CarStat_2
         {
             // Unlike the other writers, this one has no try/catch, so registry errors reach the
             // caller.
-            using ( RegistryKey software = Registry.CurrentUser.OpenSubKey( "SOFTWARE", true ) )
-            using ( RegistryKey key = software.CreateSubKey( "CarStat" ) )
-                key.SetValue( "Startupdir-RF2", loc );
+            Registry.SetValue( @"HKEY_CURRENT_USER\SOFTWARE\CarStat", "Startupdir-RF2", loc );
         }
 
         /// <summary>

@@ -32,9 +32,7 @@ namespace Misc
         {
             try
             {
-                using (RegistryKey software = Registry.CurrentUser.OpenSubKey("SOFTWARE", true))
-                using (RegistryKey CarStatKey = software.CreateSubKey("CarStat"))
-                    CarStatKey.SetValue("AutoStart", version);
+                Registry.SetValue(@"HKEY_CURRENT_USER\SOFTWARE\CarStat", "AutoStart", version);
             }
             catch { }
         }
